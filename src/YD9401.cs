@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Net.NetworkInformation;
 
 using System.Resources;
-using SolriRo.Language;
 using System.Collections.Generic;
 using System.Management;
 using System.Windows.Forms;
