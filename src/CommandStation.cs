@@ -72,6 +72,10 @@ namespace SolriRo
                     ui = SynchronizationContext.Current;
                     uiThread = Thread.CurrentThread.ManagedThreadId;
                     instance = new CommandStation();
+                    // The connection chosen in the Control window; the constructor leaves the registry alone for
+                    // XmlSerializer's sake.
+                    Enum.TryParse(Program.ModuleKey.GetValue("Connection") as string, out instance.connectVia);
+                    instance.ipAddress = Program.ModuleKey.GetValue("IPAddress") as string ?? "";
                 }
                 return instance;
             }
@@ -95,6 +99,9 @@ namespace SolriRo
                 if (p.GetSetMethod() != null && !p.IsDefined(typeof(XmlIgnoreAttribute), false))
                     p.SetValue(to, p.GetValue(from, null), null);
         }
+
+        /// <summary>The main window.</summary>
+        [XmlIgnore] public Module_Main SolriRo { get; set; }
 
         #region <<--- Properties --->>
         ConnectionVia connectVia;
@@ -148,7 +155,17 @@ namespace SolriRo
         [XmlIgnore] public bool NoDemo { get; set; }
         [XmlIgnore] public bool Notify { get; set; } = true;
 
-        [XmlIgnore] public bool TakeMeasurements { get => takeMeasurements; set => Set(ref takeMeasurements, value); }
+        /// <summary>Kept in the registry ("Measurements") and sent to the station as Q:M.</summary>
+        [XmlIgnore] public bool TakeMeasurements
+        {
+            get => takeMeasurements;
+            set
+            {
+                if (!Set(ref takeMeasurements, value)) return;
+                Program.ModuleKey.SetValue("Measurements", value ? "1" : "0");
+                WriteCOMPort(CommandSet + "Q:M:" + (value ? 1 : 0), "[DEM]");
+            }
+        }
         [XmlIgnore] public double Track_Current { get => trackCurrent; private set => Set(ref trackCurrent, value); }
         [XmlIgnore] public double Track_Temp { get => trackTemp; private set => Set(ref trackTemp, value); }
         [XmlIgnore] public double CPU_Temp { get => cpuTemp; private set => Set(ref cpuTemp, value); }
@@ -190,10 +207,8 @@ namespace SolriRo
         internal static bool Set<T>(object sender, PropertyChangedEventHandler handler, ref T field, T value, [CallerMemberName] string name = null)
         {
             if (EqualityComparer<T>.Default.Equals(field, value)) return false;
-            PropertyChange(true);
             field = value;
-            handler?.Invoke(sender, new PropertyChangedEventArgs(name));
-            PropertyChange(false);
+            Raise(sender, handler, name);
             return true;
         }
 
@@ -201,6 +216,8 @@ namespace SolriRo
         {
             PropertyChange(true);
             handler?.Invoke(sender, new PropertyChangedEventArgs(name));
+            // Mono's bindings refresh their controls only for an empty property name.
+            handler?.Invoke(sender, new PropertyChangedEventArgs(""));
             PropertyChange(false);
         }
         #endregion
@@ -253,12 +270,35 @@ namespace SolriRo
             Post(() => USBDisconnected?.Invoke(device));
         }
 
-        // Kept here until the log window takes it.
+        // Kept here until the log window exists.
         readonly StringBuilder logText = new StringBuilder();
 
         public void Log(string text)
         {
-            Post(() => logText.Append(text));
+            Post(() =>
+            {
+                logText.Append(text);
+                Logging_Props log;
+                // GetLogForm throws until the main window has made its Control window.
+                try { log = SolriRo?.GetLogForm(); }
+                catch (NullReferenceException) { return; }
+                if (log == null) return;
+                log.AddText(logText.ToString());
+                logText.Clear();
+            });
+        }
+
+        /// <summary>Every settings window alive (PropertyForm.Windows) sends its queries; the replies are awaited.</summary>
+        public void LoadFromModule()
+        {
+            foreach (PropertyForm form in PropertyForm.Windows.ToArray()) form.LoadFromModule();
+            if (!IsDemo) Delay(1000);
+        }
+
+        /// <summary>Every settings window alive writes its settings to the station, as after an import.</summary>
+        public void SaveToModule()
+        {
+            foreach (PropertyForm form in PropertyForm.Windows.ToArray()) form.SaveToDR5000ForImport();
         }
 
         #region <<--- Connection --->>

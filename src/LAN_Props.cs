@@ -196,7 +196,7 @@ namespace SolriRo
         protected override void ApplyForm()
         {
             if (opmodeIsDirty || wanIsDirty)
-                if (MessageBox.Show(string.Format(Properties.Resources.WIFI_REBOOT, Program.SolriRo), Program.SolriRo, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.Cancel)
+                if (MessageBox.Show(string.Format(SolriRo_Properties.Resources.WIFI_REBOOT, Program.SolriRo), Program.SolriRo, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.Cancel)
                     return;
             if (serialLoaded)
             {

@@ -537,9 +537,6 @@ namespace SolriRo
             // NetworkPage
             // 
             resources.ApplyResources(this.NetworkPage, "NetworkPage");
-            this.IPErrorProvider.SetError(this.NetworkPage, resources.GetString("NetworkPage.Error"));
-            this.IPErrorProvider.SetIconAlignment(this.NetworkPage, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("NetworkPage.IconAlignment"))));
-            this.IPErrorProvider.SetIconPadding(this.NetworkPage, ((int)(resources.GetObject("NetworkPage.IconPadding"))));
             this.NetworkPage.Name = "NetworkPage";
             this.TheTooltip.SetToolTip(this.NetworkPage, resources.GetString("NetworkPage.ToolTip"));
             this.NetworkPage.UseVisualStyleBackColor = true;
@@ -548,9 +545,6 @@ namespace SolriRo
             // 
             resources.ApplyResources(this.AdvancedPage, "AdvancedPage");
             this.AdvancedPage.Controls.Add(this.ConfigBrowser);
-            this.IPErrorProvider.SetError(this.AdvancedPage, resources.GetString("AdvancedPage.Error"));
-            this.IPErrorProvider.SetIconAlignment(this.AdvancedPage, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("AdvancedPage.IconAlignment"))));
-            this.IPErrorProvider.SetIconPadding(this.AdvancedPage, ((int)(resources.GetObject("AdvancedPage.IconPadding"))));
             this.AdvancedPage.Name = "AdvancedPage";
             this.TheTooltip.SetToolTip(this.AdvancedPage, resources.GetString("AdvancedPage.ToolTip"));
             this.AdvancedPage.UseVisualStyleBackColor = true;

@@ -465,9 +465,6 @@ namespace SolriRo
 			// NetworkPage
 			// 
 			resources.ApplyResources(this.NetworkPage, "NetworkPage");
-			this.IPErrorProvider.SetError(this.NetworkPage, resources.GetString("NetworkPage.Error"));
-			this.IPErrorProvider.SetIconAlignment(this.NetworkPage, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("NetworkPage.IconAlignment"))));
-			this.IPErrorProvider.SetIconPadding(this.NetworkPage, ((int)(resources.GetObject("NetworkPage.IconPadding"))));
 			this.NetworkPage.Name = "NetworkPage";
 			this.TheTooltip.SetToolTip(this.NetworkPage, resources.GetString("NetworkPage.ToolTip"));
 			this.NetworkPage.UseVisualStyleBackColor = true;
@@ -475,9 +472,6 @@ namespace SolriRo
 			// AdvancedPage
 			// 
 			resources.ApplyResources(this.AdvancedPage, "AdvancedPage");
-			this.IPErrorProvider.SetError(this.AdvancedPage, resources.GetString("AdvancedPage.Error"));
-			this.IPErrorProvider.SetIconAlignment(this.AdvancedPage, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("AdvancedPage.IconAlignment"))));
-			this.IPErrorProvider.SetIconPadding(this.AdvancedPage, ((int)(resources.GetObject("AdvancedPage.IconPadding"))));
 			this.AdvancedPage.Name = "AdvancedPage";
 			this.TheTooltip.SetToolTip(this.AdvancedPage, resources.GetString("AdvancedPage.ToolTip"));
 			this.AdvancedPage.UseVisualStyleBackColor = true;
@@ -486,9 +480,6 @@ namespace SolriRo
 			// 
 			resources.ApplyResources(this.WebServerPage, "WebServerPage");
 			this.WebServerPage.Controls.Add(this.ConfigBrowser);
-			this.IPErrorProvider.SetError(this.WebServerPage, resources.GetString("WebServerPage.Error"));
-			this.IPErrorProvider.SetIconAlignment(this.WebServerPage, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("WebServerPage.IconAlignment"))));
-			this.IPErrorProvider.SetIconPadding(this.WebServerPage, ((int)(resources.GetObject("WebServerPage.IconPadding"))));
 			this.WebServerPage.Name = "WebServerPage";
 			this.TheTooltip.SetToolTip(this.WebServerPage, resources.GetString("WebServerPage.ToolTip"));
 			this.WebServerPage.UseVisualStyleBackColor = true;

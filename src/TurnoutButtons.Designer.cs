@@ -109,7 +109,7 @@ namespace SolriRo
             // 
             resources.ApplyResources(this.Aspect_Box, "Aspect_Box");
             this.Aspect_Box.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.Aspect_Box.Image = global::SolriRo.Properties.Resources.EmptyAspect;
+            this.Aspect_Box.Image = global::SolriRo.SolriRo_Properties.Resources.EmptyAspect;
             this.Aspect_Box.Name = "Aspect_Box";
             this.Aspect_Box.TabStop = false;
             this.Aspect_Box.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Aspect_Box_MouseDown);

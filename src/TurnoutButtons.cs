@@ -19,8 +19,8 @@ namespace SolriRo
         /// <summary>
         /// These sound players are static, so all panels share them.
         /// </summary>
-        public static SoundPlayer clickPlayer = new SoundPlayer(Properties.Resources.click);
-        public static SoundPlayer clickUpPlayer = new SoundPlayer(Properties.Resources.click_up);
+        public static SoundPlayer clickPlayer = new SoundPlayer(SolriRo_Properties.Resources.click);
+        public static SoundPlayer clickUpPlayer = new SoundPlayer(SolriRo_Properties.Resources.click_up);
         #endregion
 
         #region Private Fields Members
@@ -202,7 +202,7 @@ namespace SolriRo
                     // This is reached only when no entry matches. The missing-aspect image is
                     // shown only if some aspects exist; with an empty list the current image is
                     // left as it is.
-                    if (Aspects.Count > 0) Aspect_Box.Image = Properties.Resources.MissingAspect;
+                    if (Aspects.Count > 0) Aspect_Box.Image = SolriRo_Properties.Resources.MissingAspect;
                 }
                 catch (Exception e)
                 {
@@ -323,7 +323,7 @@ namespace SolriRo
                     _config = new ButtonPanelConfig();
                     // With no configuration, the empty image is shown and blinking frames are
                     // dropped.
-                    Aspect_Box.Image = Properties.Resources.EmptyAspect;
+                    Aspect_Box.Image = SolriRo_Properties.Resources.EmptyAspect;
                     blinkOnImage = blinkOffImage = null;
                 }
                 else
@@ -474,7 +474,7 @@ namespace SolriRo
                         AspectPicker.Items.Add(new ToolStripMenuItem
                         {
                             DisplayStyle = ToolStripItemDisplayStyle.Image,
-                            Image = !string.IsNullOrEmpty(aspect.SteadyImage) ? LoadImage(aspect.SteadyImage) : Properties.Resources.MissingAspect,
+                            Image = !string.IsNullOrEmpty(aspect.SteadyImage) ? LoadImage(aspect.SteadyImage) : SolriRo_Properties.Resources.MissingAspect,
                             Tag = aspect,
                             BackColor = aspect.Aspect == Aspect ? Color.AliceBlue : this.BackColor,
                         });

@@ -467,6 +467,8 @@ namespace SolriRo
 			CommandStation.PropertyChange(true);
 			setval = newval;
 			if (PropertyChanged != null) PropertyChanged(this, new PropertyChangedEventArgs(info));
+			// Mono's bindings refresh their controls only for an empty property name.
+			if (PropertyChanged != null) PropertyChanged(this, new PropertyChangedEventArgs(""));
 			CommandStation.PropertyChange(false);
 			return newval;
 		}

@@ -1,0 +1,13 @@
+namespace SolriRo
+{
+    /// <summary>
+    /// The window of the Ext88N feedback input. The first commit only creates and shows it, so it has no page.
+    /// </summary>
+    public class Ext88N_Props : PropertyForm
+    {
+        public Ext88N_Props()
+        {
+            Text = "Ext88N";
+        }
+    }
+}

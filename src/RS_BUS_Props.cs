@@ -1,0 +1,13 @@
+namespace SolriRo
+{
+    /// <summary>
+    /// The window of the RS-Bus. The first commit only creates and shows it, so it has no page.
+    /// </summary>
+    public class RS_BUS_Props : PropertyForm
+    {
+        public RS_BUS_Props()
+        {
+            Text = "RS-Bus";
+        }
+    }
+}

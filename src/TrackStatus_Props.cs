@@ -1,0 +1,13 @@
+namespace SolriRo
+{
+    /// <summary>
+    /// The window of the track status LEDs. The first commit only creates and shows it, so it has no page.
+    /// </summary>
+    public class TrackStatus_Props : PropertyForm
+    {
+        public TrackStatus_Props()
+        {
+            Text = "Track status";
+        }
+    }
+}
