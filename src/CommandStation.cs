@@ -271,20 +271,20 @@ namespace SolriRo
         }
 
         // Kept here until the log window exists.
-        readonly StringBuilder logText = new StringBuilder();
+        readonly List<string> logTexts = new List<string>();
 
         public void Log(string text)
         {
             Post(() =>
             {
-                logText.Append(text);
+                logTexts.Add(text);
                 Logging_Props log;
                 // GetLogForm throws until the main window has made its Control window.
                 try { log = SolriRo?.GetLogForm(); }
                 catch (NullReferenceException) { return; }
                 if (log == null) return;
-                log.AddText(logText.ToString());
-                logText.Clear();
+                logTexts.ForEach(log.AddText);
+                logTexts.Clear();
             });
         }
 
