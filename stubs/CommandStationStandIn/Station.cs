@@ -163,8 +163,9 @@ namespace CommandStationStandIn
             measureTimer.Dispose();
             listener?.Stop();
             client?.Close();
-            serialIn?.Close();
-            serialOut?.Close();
+            // The reader thread may still be inside a read of the tty, which makes Mono's close complain.
+            try { serialIn?.Close(); } catch (IOException) { }
+            try { serialOut?.Close(); } catch (IOException) { }
         }
 
         void Handle(string c, List<string> r)
