@@ -323,8 +323,14 @@ namespace SolriRo
                 {
                     if (network)
                     {
-                        tcp = new TcpClient();
-                        if (!tcp.ConnectAsync(IPAddress, CMD_Port).Wait(3000)) throw new TimeoutException();
+                        // Connected on a thread of its own, not the thread pool's: where there is no sound device,
+                        // Mono's SoundPlayer holds pool threads for good and ConnectAsync would wait behind them.
+                        TcpClient client = tcp = new TcpClient();
+                        Exception failed = null;
+                        Thread connect = new Thread(() => { try { client.Connect(IPAddress, CMD_Port); } catch (Exception e) { failed = e; } }) { IsBackground = true };
+                        connect.Start();
+                        if (!connect.Join(3000)) throw new TimeoutException();
+                        if (failed != null) throw failed;
                         stream = tcp.GetStream();
                     }
                     else if (Environment.OSVersion.Platform == PlatformID.Unix)

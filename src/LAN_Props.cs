@@ -808,9 +808,6 @@ namespace SolriRo
             NetworkPage.Controls.Add(OpmodeGroup);
             NetworkPage.Controls.Add(DR5000Group);
             NetworkPage.Controls.Add(AddressesGroup);
-            IPErrorProvider.SetError(NetworkPage, resources.GetString("NetworkPage.Error"));
-            IPErrorProvider.SetIconAlignment(NetworkPage, (ErrorIconAlignment)resources.GetObject("NetworkPage.IconAlignment"));
-            IPErrorProvider.SetIconPadding(NetworkPage, (int)resources.GetObject("NetworkPage.IconPadding"));
             TheTooltip.SetToolTip(NetworkPage, resources.GetString("NetworkPage.ToolTip"));
             // 
             // AdvancedPage
@@ -821,9 +818,6 @@ namespace SolriRo
             AdvancedPage.Controls.Add(WAN_Button);
             AdvancedPage.Controls.Add(Settings_Button);
             AdvancedPage.Controls.Add(Routing_Button);
-            IPErrorProvider.SetError(AdvancedPage, resources.GetString("AdvancedPage.Error"));
-            IPErrorProvider.SetIconAlignment(AdvancedPage, (ErrorIconAlignment)resources.GetObject("AdvancedPage.IconAlignment"));
-            IPErrorProvider.SetIconPadding(AdvancedPage, (int)resources.GetObject("AdvancedPage.IconPadding"));
             TheTooltip.SetToolTip(AdvancedPage, resources.GetString("AdvancedPage.ToolTip"));
             AdvancedPage.Controls.SetChildIndex(Routing_Button, 0);
             AdvancedPage.Controls.SetChildIndex(Settings_Button, 0);

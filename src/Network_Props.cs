@@ -702,6 +702,7 @@ namespace SolriRo
                                             // address, so the probe leaves through that interface
                                             // with portTry as its source port.
                                             pair.udpSend = new UdpClient(new IPEndPoint(unicast.Address, portTry));
+                                            pair.udpSend.EnableBroadcast = true;
                                             byte[] broadcast = unicast.Address.GetAddressBytes();
                                             byte[] mask = unicast.IPv4Mask.GetAddressBytes();
                                             for (int i = 0; i < 4; ++i)

@@ -105,7 +105,8 @@ namespace SolriRo
 		public Network_Props_YD9401() {
 			InitializeComponent();
 
-			YD9401BindingSource.Add(CommandStation.Instance.yd9401);
+			// The object as DataSource, not Add: Mono's EndInit in the subclass designers rebuilds the list from DataSource.
+			YD9401BindingSource.DataSource = CommandStation.Instance.yd9401;
 			
 			ConfigBrowser.ScriptErrorsSuppressed = true;
             CommandStation.Instance.yd9401.ReBooted += new YD9401.ReBootEventHandler(Yd9401_ReBooted);
@@ -149,8 +150,8 @@ namespace SolriRo
 		protected virtual void Yd9401_ReBooted(bool done) {
 
 			// Only a change of state does anything: a repeated notice with the same value leaves
-			// the panel, timer and sound as they are.
-			if (done != this.MainGroup.Enabled) {
+			// the panel, timer and sound as they are. Before the form is shown, the state is the parked one.
+			if (done != (EnabledPending ? PendingEnable : this.MainGroup.Enabled)) {
 
 				if (done) {
 					// read MS Windows system notification sound
@@ -161,10 +162,6 @@ namespace SolriRo
 						rk_audio.Close();
 					} catch {
 					}
-
-					// Once the module is back, the network settings are requested again so the
-					// bound values reflect what it now holds.
-					LoadFromModule();
 				}
 
                 // Before the form is shown the enabled state is parked in PendingEnable and
@@ -189,6 +186,10 @@ namespace SolriRo
 					rebootPanel.SendToBack();
 					rebootTimer.Stop();
 					rebootTimer.Enabled = false;
+					// Once the module is back, the network settings are requested again so the
+					// bound values reflect what it now holds. Only now: a reply handled while this
+					// waits would otherwise start the same reload again, without end.
+					LoadFromModule();
 				} else {
 					rebootPanel.BringToFront();
 					// While waiting, the timer fires every 30000 ms and asks the module for its
@@ -323,8 +324,8 @@ namespace SolriRo
 			// Create instance of class implementing the interesting events from DWebBrowserEvents2
 			this._events = new WebBrowserExtendedEvents(this);
 
-			// Create and connect an instance of ConnectionPointCookie
-			this._cookie = new AxHost.ConnectionPointCookie(this.ConfigBrowser.ActiveXInstance, this._events, typeof(DWebBrowserEvents2));
+			// Create and connect an instance of ConnectionPointCookie; skipped where the browser has no ActiveX instance (Mono throws)
+			try { this._cookie = new AxHost.ConnectionPointCookie(this.ConfigBrowser.ActiveXInstance, this._events, typeof(DWebBrowserEvents2)); } catch (NotSupportedException) { }
 		}
 
 		protected void DetachSink()

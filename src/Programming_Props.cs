@@ -479,9 +479,9 @@ namespace SolriRo
 
 		private void ImportButton_Click(object sender, EventArgs e)
 		{
-			// The button has AutoCheck off and is toggled by hand here. A second click while a run
-			// is going clears it and stops the loop.
-			ImportButton.Checked = !ImportButton.Checked;
+			// The button has AutoCheck off and is set by hand here, from whether a run is going (Mono's
+			// click toggles it already). A second click while a run is going clears it and stops the loop.
+			ImportButton.Checked = !ImExporting;
 			if (ImportButton.Checked)
 			{
 				if (importFileDialog.ShowDialog(this) == DialogResult.OK)
@@ -532,7 +532,7 @@ namespace SolriRo
 
 		private void ExportButton_Click(object sender, EventArgs e)
 		{
-			ExportButton.Checked = !ExportButton.Checked;
+			ExportButton.Checked = !ImExporting;
 			if (ExportButton.Checked)
 			{
 				if (importFileDialog.ShowDialog(this) == DialogResult.OK)
@@ -544,7 +544,7 @@ namespace SolriRo
 					cvDescription.ForeColor = System.Drawing.Color.LimeGreen;
 					foreach (CV_csv cv in ReadCVList(importFileDialog.FileName))
 					{
-						CV_csv ecv = new CV_csv();
+						CV_csv ecv = new CV_csv { Description = cv.Description };
 						// Rows without a valid CV are kept with CV -1 and written back with blank
 						// number columns, so description-only lines survive the export.
 						if (cv.CV >= 1 && cv.CV <= 1024)

@@ -26,7 +26,8 @@ namespace SolriRo
             Controls.Add(First);
             for (int i = 0; i < Count; i++)
             {
-                TurnoutButtons tb = new TurnoutButtons();
+                // TurnoutButtons.OnLoad shows its Aspect again: its start value -1 is outside the number box.
+                TurnoutButtons tb = new TurnoutButtons { Aspect = 0 };
                 tb.ConfigSaved += (s, e) => SaveConfig(tb);
                 Board.Controls.Add(tb);
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -19,6 +20,9 @@ namespace SolriRo.Tests
                 if (main == null) main = Ui.Run(() =>
                 {
                     Program.Args = new string[0];
+                    // As Program.Main sets it when no language is stored; as every thread's default, because
+                    // Control.Invoke runs each call with its caller's culture.
+                    System.Globalization.CultureInfo.DefaultThreadCurrentUICulture = new System.Globalization.CultureInfo("en");
                     Program.ModuleKey.SetValue("Control/SwitchBoards", "");
                     Program.ModuleKey.SetValue("Control/Drivers", "");
                     CommandStation.Instance.ConnectVia = CommandStation.ConnectionVia.Demo;
@@ -41,17 +45,27 @@ namespace SolriRo.Tests
             throw new MissingFieldException(owner.GetType().Name, name);
         }
 
-        /// <summary>Closes the next modal dialog with this result once it shows, as a person would answer it.</summary>
-        public static void Answer(DialogResult result)
+        /// <summary>The titles of the dialogs answered by Answer, in order.</summary>
+        public static readonly List<string> Asked = new List<string>();
+
+        /// <summary>Closes the next modal dialogs, one result each, once they show, as a person would answer them.</summary>
+        public static void Answer(params DialogResult[] results)
         {
+            var left = new Queue<DialogResult>(results);
+            Form last = null;
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms)
-                    if (f.Modal)
+                    if (f.Modal && f != last)
                     {
-                        timer.Dispose();
-                        f.DialogResult = result;
+                        Asked.Add(f.Text);
+                        DialogResult result = left.Dequeue();
+                        // OK goes through the dialog's accept button: Mono's file dialogs take any other close as Cancel.
+                        if (result == DialogResult.OK && f.AcceptButton != null) f.AcceptButton.PerformClick();
+                        else f.DialogResult = result;
+                        last = f;
+                        if (left.Count == 0) timer.Dispose();
                         return;
                     }
             };

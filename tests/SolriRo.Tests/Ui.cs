@@ -18,6 +18,11 @@ namespace SolriRo.Tests
 
         static Ui()
         {
+            // Without a sound device Mono's SoundPlayer waits for good on a pool thread per sound, and the pool
+            // starves (socket callbacks, tasks): ALSA's null device takes the program's sounds instead.
+            string alsa = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "solriro-null.asoundrc");
+            System.IO.File.WriteAllText(alsa, "pcm.!default { type null }\n");
+            Environment.SetEnvironmentVariable("ALSA_CONFIG_PATH", alsa);
             var ready = new ManualResetEvent(false);
             Control made = null;
             var thread = new Thread(() =>
