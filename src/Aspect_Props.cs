@@ -1,5 +1,5 @@
 using System;
-using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace SolriRo
@@ -43,8 +43,12 @@ namespace SolriRo
             AcceptButton = ok;
             CancelButton = cancel;
 
-            // The list is the config's own, so rows added or edited here are the config's aspects.
-            Aspects.DataSource = new BindingList<AspectConfig>(config.Aspects) { AllowNew = true };
+            // Plain rows, read back into the config on OK: Mono's grid loses the new row of a bound list.
+            Aspects.Columns.Add(new DataGridViewTextBoxColumn { Name = "Aspect", HeaderText = "Aspect", ValueType = typeof(decimal) });
+            foreach (string image in new[] { "SteadyImage", "BlinkOffImage", "BlinkOnImage" })
+                Aspects.Columns.Add(new DataGridViewTextBoxColumn { Name = image, HeaderText = image, ValueType = typeof(string) });
+            foreach (AspectConfig aspect in config.Aspects)
+                Aspects.Rows.Add(aspect.Aspect, aspect.SteadyImage, aspect.BlinkOffImage, aspect.BlinkOnImage);
             Aspects.CellDoubleClick += Aspects_CellDoubleClick;
             Address.Value = Math.Max(Address.Minimum, Math.Min(Address.Maximum, config.Address));
             Load += (s, e) => Decoder.SelectedItem = config.Decoder;
@@ -62,6 +66,13 @@ namespace SolriRo
             if (DialogResult == DialogResult.OK)
             {
                 Aspects.EndEdit();
+                config.Aspects = Aspects.Rows.Cast<DataGridViewRow>().Where(row => !row.IsNewRow).Select(row => new AspectConfig
+                {
+                    Aspect = Convert.ToDecimal(row.Cells[0].Value ?? 0m),
+                    SteadyImage = Convert.ToString(row.Cells[1].Value),
+                    BlinkOffImage = Convert.ToString(row.Cells[2].Value),
+                    BlinkOnImage = Convert.ToString(row.Cells[3].Value),
+                }).ToList();
                 config.Decoder = (Decoders)Decoder.SelectedItem;
                 config.Address = Address.Value;
             }

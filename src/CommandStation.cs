@@ -507,6 +507,8 @@ namespace SolriRo
                 case "P":
                     if (ProductNumberLock) return;
                     Revision = t.Length > 2 ? t[2] : "";
+                    // Every reply is announced, an unchanged number too: the main window shows the product then.
+                    if (ProductNumber == t[1]) ProductNumberChanged?.Invoke(t[1]);
                     ProductNumber = t[1];
                     return;
                 case "P:ON":

@@ -84,6 +84,12 @@ namespace SolriRo
         public LAN_Props()
         {
             InitializeComponent();
+            // Mono hands the form's BindingContext down only to controls whose parent has none yet, and
+            // Protocol_Shadow's group got one early: the box is given it itself, and its binding shows
+            // LANProtocol. Protocol1_Shadow was bound before its TextChanged handler was attached, so
+            // the handler shows LA1Protocol once here.
+            Protocol_Shadow.BindingContext = BindingContext;
+            Protocol1_Shadow_TextChanged(Protocol1_Shadow, EventArgs.Empty);
             // The designer texts are format strings. They are kept before the first formatting
             // below, because that formatting overwrites the texts and would lose the placeholders.
             formatDR5000Group = DR5000Group.Text;
@@ -540,15 +546,16 @@ namespace SolriRo
         }
 
         /// <summary>
-        /// When the worker is busy, the pages are loaded again right here on the calling thread
-        /// instead of waiting behind the running load.
+        /// A running load is cancelled and waited for, as for a new address, before the pages load
+        /// again on the worker: LoadPages reports its progress through the worker, which it can only
+        /// while the worker runs.
         /// </summary>
         private void NavigatePages()
         {
-            if (NavigateWorker.IsBusy)
-                LoadPages();
-            else
-                NavigateWorker.RunWorkerAsync();
+            NavigateWorker.CancelAsync();
+            while (NavigateWorker.IsBusy)
+                CommandStation.Delay(50);
+            NavigateWorker.RunWorkerAsync();
         }
 
         private void Com2Settings_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
