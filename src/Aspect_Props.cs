@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -52,6 +53,12 @@ namespace SolriRo
             Aspects.CellDoubleClick += Aspects_CellDoubleClick;
             Address.Value = Math.Max(Address.Minimum, Math.Min(Address.Maximum, config.Address));
             Load += (s, e) => Decoder.SelectedItem = config.Decoder;
+            Shown += (s, e) =>
+            {
+                // Centred on a small switchboard the dialog may reach past the screen, which Mono leaves so.
+                Rectangle screen = Screen.FromControl(this).WorkingArea;
+                Location = new Point(Math.Max(screen.Left, Math.Min(Left, screen.Right - Width)), Math.Max(screen.Top, Math.Min(Top, screen.Bottom - Height)));
+            };
         }
 
         private void Aspects_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

@@ -41,14 +41,13 @@ namespace SolriRo.Tests
             Ui.Run(() =>
             {
                 App.Field<HoverLabel>(main, "Control_Label").ClickForm.Hide();
-                cs.CloseCOMPort(false);
                 cs.ProductNumber = "7001";
                 cs.ConnectVia = via;
                 cs.IPAddress = ip;
                 cs.CMD_Port = port;
                 MainWindowTests.Restore(registry);
             });
-            station?.Stop();
+            App.Disconnect(station);
         }
 
         /// <summary>The Control window of the product's family, opened by a click on its front-panel label.</summary>
@@ -58,28 +57,15 @@ namespace SolriRo.Tests
             {
                 cs.ProductNumber = product;
                 HoverLabel label = App.Field<HoverLabel>(main, "Control_Label");
-                MainWindowTests.Raise(label, "OnClick", EventArgs.Empty);
+                App.Raise(label, "OnClick");
                 return label.ClickForm;
-            });
-        }
-
-        void Connect(string product)
-        {
-            station = new Station(product, product + "12345678", "1.4.2");
-            int port = station.ListenTcp(0);
-            Ui.Run(() =>
-            {
-                cs.ConnectVia = CommandStation.ConnectionVia.Network;
-                cs.IPAddress = "127.0.0.1";
-                cs.CMD_Port = port;
-                Assert.True(cs.OpenCOMPort(false));
             });
         }
 
         static void Choose(ComboBox box, int index)
         {
             box.SelectedIndex = index;
-            MainWindowTests.Raise(box, "OnSelectionChangeCommitted", EventArgs.Empty);
+            App.Raise(box, "OnSelectionChangeCommitted");
         }
 
         [Theory, InlineData("7001"), InlineData("5000")]
@@ -155,7 +141,7 @@ namespace SolriRo.Tests
         [Theory, InlineData("7001", @"^DR\.C:CMD SR \d PO \d BA \d SD 25$"), InlineData("5000", @"^DR\.C:CMD SR \d PO \d SD 25$")]
         public void ApplySendsTheSettingsUnlessInDemo(string product, string sent)
         {
-            Connect(product);
+            station = App.Connect(product);
             PropertyForm window = Open(product);
             int delay = cs.cmd.StartupDelay;
             Action<int> apply = value => Ui.Run(() =>
@@ -181,7 +167,7 @@ namespace SolriRo.Tests
         [Fact]
         public void ImportSendsBackWhatExportWrote()
         {
-            Connect("7001");
+            station = App.Connect("7001");
             string file = Path.GetTempFileName(), broken = file + ".broken";
             int delay = cs.cmd.StartupDelay;
             Ui.Run(() =>

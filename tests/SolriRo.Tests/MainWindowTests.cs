@@ -17,12 +17,6 @@ namespace SolriRo.Tests
         readonly Module_Main main = App.Main;
         readonly CommandStation cs = Ui.Run(() => CommandStation.Instance);
 
-        /// <summary>Raises a control's event (OnClick, OnDoubleClick, OnMouseDown, OnSelectionChangeCommitted...) as a person's action does.</summary>
-        internal static void Raise(Control c, string on, EventArgs e)
-        {
-            c.GetType().GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
-        }
-
         internal static string LogText()
         {
             return Ui.Run(() => App.Field<TextBox>(App.Main.GetLogForm(), "LogText").Text);
@@ -81,6 +75,7 @@ namespace SolriRo.Tests
                 Assert.True(main.Visible);
                 Assert.True(cs.IsDemo);
                 Assert.Equal("DEMO", App.Field<AutoLabel>(main, "sernumLabel").Text);
+                Assert.Equal("YD7001 -", App.Field<AutoLabel>(main, "productLabel").Text);
             });
             Assert.Contains(SolriRo_Properties.Resources.RUNNING_IN_DEMO, LogText());
         }
@@ -102,14 +97,14 @@ namespace SolriRo.Tests
                 AutoLabel reason = App.Field<AutoLabel>(main, "ShortReasonLabel");
                 int action = cs.cmd.ButtonAction;
                 cs.cmd.ButtonAction = 1;
-                Raise(red, "OnClick", EventArgs.Empty);
+                App.Raise(red, "OnClick");
                 Assert.Equal("Emergency Stop", reason.Text);
-                Raise(green, "OnClick", EventArgs.Empty);
+                App.Raise(green, "OnClick");
                 Assert.True(main.GreenPowerLed_Panel.On);
                 Assert.False(main.RedPowerLed_Panel.On);
                 Assert.Equal("", reason.Text);
                 cs.cmd.ButtonAction = 0;
-                Raise(red, "OnClick", EventArgs.Empty);
+                App.Raise(red, "OnClick");
                 Assert.False(main.GreenPowerLed_Panel.On);
                 Assert.True(main.RedPowerLed_Panel.On);
                 cs.cmd.ButtonAction = action;
@@ -121,17 +116,8 @@ namespace SolriRo.Tests
         [Fact]
         public void RedButtonFollowsTheButtonAction()
         {
-            Station station = new Station("7001", "700112345678", "1.4.2");
-            int port = station.ListenTcp(0), action = cs.cmd.ButtonAction, oldPort = cs.CMD_Port;
-            CommandStation.ConnectionVia via = cs.ConnectVia;
-            string ip = cs.IPAddress;
-            Ui.Run(() =>
-            {
-                cs.ConnectVia = CommandStation.ConnectionVia.Network;
-                cs.IPAddress = "127.0.0.1";
-                cs.CMD_Port = port;
-                Assert.True(cs.OpenCOMPort(false));
-            });
+            int action = cs.cmd.ButtonAction;
+            Station station = App.Connect();
             ClickPanel green = App.Field<ClickPanel>(main, "GreenButton_panel"), red = App.Field<ClickPanel>(main, "RedButton_Panel");
             AutoLabel reason = App.Field<AutoLabel>(main, "ShortReasonLabel");
             // Each press waits for the station's answer, which sets the state the next press depends on.
@@ -140,7 +126,7 @@ namespace SolriRo.Tests
                 Ui.Run(() =>
                 {
                     cs.cmd.ButtonAction = buttonAction;
-                    Raise(button, "OnClick", EventArgs.Empty);
+                    App.Raise(button, "OnClick");
                 });
                 Assert.True(Ui.WaitFor(() => station.Received.LastOrDefault() == sent && answered()));
             };
@@ -150,15 +136,35 @@ namespace SolriRo.Tests
             press(red, 1, "DR.E:ON", () => reason.Text == "Emergency Stop");
             press(red, 0, "DR.P:OFF", () => reason.Text == "");
             Assert.Equal(5, station.Received.Count);
+            Ui.Run(() => cs.cmd.ButtonAction = action);
+            App.Disconnect(station);
+        }
+
+        [Fact]
+        public void ShortCircuitShowsItsCauseOnTheFrontPanel()
+        {
+            Station station = App.Connect();
+            AutoLabel reason = App.Field<AutoLabel>(main, "ShortReasonLabel");
+            station.Console("short 2");
+            Assert.True(Ui.WaitFor(() => reason.Text == "PROG TRACK"));
+            App.Disconnect(station);
+        }
+
+        [Fact]
+        public void CtrlAltClickOnTheCommandStationLabelAsksForTheKeyAndRefusedGoesBackToDemo()
+        {
+            Station station = App.Connect();
             Ui.Run(() =>
             {
-                cs.CloseCOMPort(false);
-                cs.ConnectVia = via;
-                cs.IPAddress = ip;
-                cs.CMD_Port = oldPort;
-                cs.cmd.ButtonAction = action;
+                using (App.Answer(DialogResult.OK))
+                using (App.Hold(Keys.ControlKey, Keys.Menu))
+                    App.Raise(App.Field<Control>(main, "DR5000_Label"), "OnClick");
+                Assert.Equal("Product key", App.Asked.Last());
+                Assert.False(cs.IsActivated);
+                Assert.True(cs.IsDemo);
+                Assert.Equal("DEMO", cs.SerialNumber);
             });
-            station.Stop();
+            App.Disconnect(station);
         }
 
         [Fact]
@@ -167,16 +173,19 @@ namespace SolriRo.Tests
             Ui.Run(() =>
             {
                 HoverLabel label = App.Field<HoverLabel>(main, "Control_Label");
+                AutoLabel product = App.Field<AutoLabel>(main, "productLabel");
+                Font font = product.Font;
                 Size size = main.Size, labelSize = label.Size;
                 Point place = main.Location;
-                Raise(main, "OnDoubleClick", EventArgs.Empty);
+                App.Raise(main, "OnDoubleClick");
                 float f = (float)Screen.GetBounds(main).Width / size.Width;
                 Assert.Equal(Screen.GetBounds(main).Width, main.Width);
                 Assert.Equal((int)(labelSize.Width * f), label.Width);
-                Raise(main, "OnDoubleClick", EventArgs.Empty);
+                App.Raise(main, "OnDoubleClick");
                 Assert.Equal(size, main.Size);
                 Assert.Equal(place, main.Location);
                 Assert.Equal(labelSize, label.Size);
+                Assert.Equal((font.Name, font.Size, font.Style, font.Unit), (product.Font.Name, product.Font.Size, product.Font.Style, product.Font.Unit));
             });
         }
 
@@ -186,31 +195,53 @@ namespace SolriRo.Tests
             Ui.Run(() =>
             {
                 Point place = main.Location;
-                Raise(main, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
-                Raise(main, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 30, 25, 0));
-                Raise(main, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 30, 25, 0));
+                App.Raise(main, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
+                App.Raise(main, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 30, 25, 0));
+                App.Raise(main, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 30, 25, 0));
                 Assert.Equal(new Point(place.X + 20, place.Y + 15), main.Location);
-                Raise(main, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 50, 50, 0));
+                App.Raise(main, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 50, 50, 0));
                 Assert.Equal(new Point(place.X + 20, place.Y + 15), main.Location);
                 main.Location = place;
             });
         }
 
         [Fact]
-        public void EachFrontPanelLabelOpensItsWindow()
+        public void EachFrontPanelLabelOpensItsWindowShowingAllOfItsContent()
         {
-            Ui.Run(() =>
-            {
-                foreach (FieldInfo f in typeof(Module_Main).GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+            foreach (string product in new[] { "5000", "7001" })
+                Ui.Run(() =>
                 {
-                    HoverLabel label = f.GetValue(main) as HoverLabel;
-                    if (label?.ClickForm == null) continue;
-                    Raise(label, "OnClick", EventArgs.Empty);
-                    Assert.True(label.ClickForm.Visible, f.Name);
-                    Assert.Same(main, label.ClickForm.Owner);
-                    label.ClickForm.Hide();
-                }
-            });
+                    cs.ProductNumber = product;
+                    foreach (FieldInfo f in typeof(Module_Main).GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+                    {
+                        HoverLabel label = f.GetValue(main) as HoverLabel;
+                        if (label?.ClickForm == null) continue;
+                        App.Raise(label, "OnClick");
+                        Assert.True(label.ClickForm.Visible, f.Name);
+                        Assert.Same(main, label.ClickForm.Owner);
+                        AssertInside(label.ClickForm, product + " " + label.ClickForm.Name);
+                        label.ClickForm.Hide();
+                    }
+                });
+        }
+
+        /// <summary>Each visible control lies inside its container, on every tab.</summary>
+        static void AssertInside(Control container, string path)
+        {
+            foreach (Control c in container.Controls)
+            {
+                if (!c.Visible) continue;
+                Rectangle room = container is TabControl ? container.DisplayRectangle : container.ClientRectangle;
+                Assert.True(room.Contains(c.Bounds), path + "/" + c.Name + " " + c.Bounds + " is not inside " + room);
+                if (c is TabControl tabs)
+                    for (int i = 0; i < tabs.TabCount; i++)
+                    {
+                        tabs.SelectedIndex = i;
+                        Application.DoEvents();
+                        AssertInside(tabs, path + "/" + c.Name);
+                    }
+                else if (c is Panel || c is GroupBox) AssertInside(c, path + "/" + c.Name);
+            }
         }
 
         [Fact]

@@ -13,7 +13,7 @@ namespace SolriRo.Tests
     /// </summary>
     public class ProgrammingTests : IDisposable
     {
-        readonly Programming_Props prog = Ui.Run(() => StationJobTests.Open<Programming_Props>("ProgTrack_Label"));
+        readonly Programming_Props prog = Ui.Run(() => App.Open<Programming_Props>("ProgTrack_Label"));
         readonly string csv = Path.Combine(Path.GetTempPath(), "solriro-cv.csv"), output = Path.Combine(Path.GetTempPath(), "solriro-cv-out.csv");
         readonly int cv = Ui.Run(() => CommandStation.Instance.prg.ProgCV);
 
@@ -38,8 +38,8 @@ namespace SolriRo.Tests
                 int from = Log().Length;
                 App.Field<OpenFileDialog>(prog, "importFileDialog").FileName = csv;
                 App.Field<SaveFileDialog>(prog, "exportFileDialog").FileName = output;
-                App.Answer(DialogResult.OK, DialogResult.OK);
-                StationJobTests.Raise(App.Field<RadioButton>(prog, button), "OnClick");
+                using (App.Answer(DialogResult.OK, DialogResult.OK))
+                    App.Raise(App.Field<RadioButton>(prog, button), "OnClick");
                 CommandStation.Delay(0);    // the log texts are posted
                 return Log().Substring(from);
             });

@@ -49,13 +49,16 @@ namespace SolriRo.Tests
 
         public static T Run<T>(Func<T> func)
         {
+            if (!host.InvokeRequired) return func();
             T result = default(T);
             ExceptionDispatchInfo error = null;
-            host.Invoke((Action)(() =>
+            IAsyncResult done = host.BeginInvoke((Action)(() =>
             {
                 try { result = func(); }
                 catch (Exception e) { error = ExceptionDispatchInfo.Capture(e); }
             }));
+            // A dialog that nobody answers holds the UI thread: the test fails instead of waiting for good.
+            if (!done.AsyncWaitHandle.WaitOne(TimeSpan.FromMinutes(1))) throw new TimeoutException("The UI thread is still busy after a minute");
             if (error != null) error.Throw();
             return result;
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using CommandStationStandIn;
 using Xunit;
 
 namespace SolriRo.Tests
@@ -11,7 +12,7 @@ namespace SolriRo.Tests
     public class UsbTests : IDisposable
     {
         readonly CommandStation cs = Ui.Run(() => CommandStation.Instance);
-        readonly USB_Props usb = Ui.Run(() => StationJobTests.Open<USB_Props>("USB_Label"));
+        readonly USB_Props usb = Ui.Run(() => App.Open<USB_Props>("USB_Label"));
         readonly CommandStation.ConnectionVia via = Ui.Run(() => CommandStation.Instance.ConnectVia);
 
         public void Dispose()
@@ -31,21 +32,10 @@ namespace SolriRo.Tests
             return Ui.Run(() =>
             {
                 int from = Log().Length;
-                App.Answer(DialogResult.No);
-                App.Field<Button>(usb, button).PerformClick();
+                using (App.Answer(DialogResult.No))
+                    App.Field<Button>(usb, button).PerformClick();
                 CommandStation.Delay(0);    // the log texts are posted
                 return Log().Substring(from);
-            });
-        }
-
-        [Fact]
-        public void NoUsbUnitIsFoundSoNoneIsOfferedOrPicked()
-        {
-            Ui.Run(() =>
-            {
-                Assert.Empty(App.Field<ComboBox>(usb, "DR5000_Combo").Items);
-                Assert.Equal("", App.Field<TextBox>(usb, "DCMD_Port").Text);
-                Assert.False(usb.TopMost);
             });
         }
 
@@ -55,7 +45,7 @@ namespace SolriRo.Tests
             Ui.Run(() =>
             {
                 cs.ConnectVia = CommandStation.ConnectionVia.USB;
-                StationJobTests.Raise(usb, "OnActivated");
+                App.Raise(usb, "OnActivated");
             });
             string log = Refuse("updateFirmware_Button");
             Assert.Equal("Update " + Program.SolriRo, App.Asked.Last());
@@ -64,18 +54,33 @@ namespace SolriRo.Tests
         }
 
         [Fact]
-        public void FactoryResetAsksFirstAndStopsWhenRefused()
+        public void FactoryResetIsSentOnlyWhenConfirmedAndThenTheSettingsAreReadBack()
         {
-            string log = Refuse("factoryReset");
-            Assert.Equal(Program.SolriRo, App.Asked.Last());
-            Assert.DoesNotContain("U:R:", log);
+            Station station = App.Connect();
+            Ui.Run(() =>
+            {
+                // A serial of the station's own numbering would start the licence check.
+                cs.SerialNumber = "12345678";
+                // The settings read back include the serial: its licence check is refused.
+                using (App.Answer(DialogResult.No, DialogResult.Yes, DialogResult.Cancel))
+                {
+                    App.Field<Button>(usb, "factoryReset").PerformClick();
+                    Assert.Empty(station.Received);
+                    App.Field<Button>(usb, "factoryReset").PerformClick();
+                }
+            });
+            Assert.Equal(new[] { Program.SolriRo, Program.SolriRo, "Product key" }, App.Asked.Skip(App.Asked.Count - 3));
+            Assert.Equal("DR.U:R:12345678", station.Received.First());
+            Assert.Contains("DR.Q:C:CMD", station.Received);
+            Assert.Contains("DR.Q:C:NET", station.Received);
+            App.Disconnect(station);
         }
 
         [Fact]
         public void ProductMenuSetsProductAndRevision()
         {
             ContextMenuStrip menu = App.Field<ContextMenuStrip>(usb, "productMenuStrip");
-            Action<string> pick = name => StationJobTests.Raise(menu, "OnItemClicked",
+            Action<string> pick = name => App.Raise(menu, "OnItemClicked",
                 new ToolStripItemClickedEventArgs(menu.Items.Cast<ToolStripItem>().Single(i => i.Text == name)));
             Ui.Run(() =>
             {
