@@ -75,7 +75,8 @@ namespace SolriRo
                 Aspects.EndEdit();
                 config.Aspects = Aspects.Rows.Cast<DataGridViewRow>().Where(row => !row.IsNewRow).Select(row => new AspectConfig
                 {
-                    Aspect = Convert.ToDecimal(row.Cells[0].Value ?? 0m),
+                    // Mono keeps the typed text unchecked: text that is no number gives aspect 0.
+                    Aspect = decimal.TryParse(Convert.ToString(row.Cells[0].Value), out decimal aspect) ? aspect : 0m,
                     SteadyImage = Convert.ToString(row.Cells[1].Value),
                     BlinkOffImage = Convert.ToString(row.Cells[2].Value),
                     BlinkOnImage = Convert.ToString(row.Cells[3].Value),

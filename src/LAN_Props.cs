@@ -73,6 +73,7 @@ namespace SolriRo
         private bool settingsIsDirty = false;
         private bool serialNavigated = false;
         private bool serialLoaded = false;
+        private bool reloadPages = false;
         private bool serialIsDirty = false;
         private bool opmodeLoaded = false;
         private bool opmodeIsDirty = false;
@@ -492,6 +493,11 @@ namespace SolriRo
             base.OnRunWorkerCompleted(sender, e);
             IsDirty = false;
             RefreshPages.Enabled = true;
+            if (reloadPages)
+            {
+                reloadPages = false;
+                NavigatePages();
+            }
         }
 
         /// <summary>
@@ -546,16 +552,19 @@ namespace SolriRo
         }
 
         /// <summary>
-        /// A running load is cancelled and waited for, as for a new address, before the pages load
-        /// again on the worker: LoadPages reports its progress through the worker, which it can only
-        /// while the worker runs.
+        /// A running load is cancelled, and the pages load again on the worker once it has ended
+        /// (OnRunWorkerCompleted): LoadPages reports its progress through the worker, which it can
+        /// only while the worker runs.
         /// </summary>
         private void NavigatePages()
         {
-            NavigateWorker.CancelAsync();
-            while (NavigateWorker.IsBusy)
-                CommandStation.Delay(50);
-            NavigateWorker.RunWorkerAsync();
+            if (NavigateWorker.IsBusy)
+            {
+                reloadPages = true;
+                NavigateWorker.CancelAsync();
+            }
+            else
+                NavigateWorker.RunWorkerAsync();
         }
 
         private void Com2Settings_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)

@@ -29,10 +29,14 @@ namespace SolriRo.Tests
         {
             if (hlk != null)
             {
-                // The HLK window's page load runs on: it is stopped before the window goes with the product.
+                // The HLK window's page load runs on: it is stopped before the window goes with the product. Waited for
+                // here, not inside a call on the UI thread: the load's calls to that thread run only between such calls.
                 BackgroundWorker load = App.Field<BackgroundWorker>(hlk, "NavigateWorker");
-                Ui.Run(() => load.CancelAsync());
-                Assert.True(Ui.WaitFor(() => !load.IsBusy, 15000));
+                Assert.True(SpinWait.SpinUntil(() => Ui.Run(() =>
+                {
+                    load.CancelAsync();
+                    return !load.IsBusy && !App.Field<bool>(hlk, "reloadPages");
+                }), 30000));
                 Ui.Run(() => cs.ProductNumber = "7001");
             }
             Ui.Run(() => MainWindowTests.Restore(registry));
@@ -159,7 +163,13 @@ namespace SolriRo.Tests
             Label link = App.Field<Label>(lan, "LinkStatus");
             DataGridView clients = App.Field<DataGridView>(lan, "ClientsGridView");
             CheckBox z21 = App.Field<CheckBox>(lan, "Z21_Check");
+            int updates = 0;
+            YD9401.YD9401EventHandler counted = () => updates++;
+            cs.yd9401.YD9401Changed += counted;
             Ui.Run(() => lan.LoadFromModule());
+            // The module's settings and its client list each end with an update; none arrives later.
+            Assert.True(Ui.WaitFor(() => updates == 2));
+            cs.yd9401.YD9401Changed -= counted;
             Assert.True(Ui.WaitFor(() => link.Text == "UP 100Mbps, Full Duplex" && clients.Rows.Count == 2));
             Button apply = App.Field<Button>(lan, "Apply_Button");
             Panel restart = App.Field<Panel>(lan, "rebootPanel");
