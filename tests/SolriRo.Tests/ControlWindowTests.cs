@@ -24,14 +24,12 @@ namespace SolriRo.Tests
         readonly Module_Main main = App.Main;
         readonly CommandStation cs = Ui.Run(() => CommandStation.Instance);
         readonly Dictionary<string, object> registry = Ui.Run(MainWindowTests.Registry);
-        readonly CommandStation.ConnectionVia via;
         readonly string ip;
         readonly int port;
         Station station;
 
         public ControlWindowTests()
         {
-            via = cs.ConnectVia;
             ip = cs.IPAddress;
             port = cs.CMD_Port;
         }
@@ -42,7 +40,6 @@ namespace SolriRo.Tests
             {
                 App.Field<HoverLabel>(main, "Control_Label").ClickForm.Hide();
                 cs.ProductNumber = "7001";
-                cs.ConnectVia = via;
                 cs.IPAddress = ip;
                 cs.CMD_Port = port;
                 MainWindowTests.Restore(registry);
