@@ -253,6 +253,8 @@ namespace SolriRo
 
         private void ipAddress_SelectionChangeCommitted(object sender, EventArgs e)
         {
+            // The picked item, not the property: the Text binding writes it only after this event.
+            CommandStation.Instance.IPAddress = ipAddress.Text = ipAddress.SelectedItem.ToString();
             Program.ModuleKey.SetValue("IPAddress", CommandStation.Instance.IPAddress);
         }
 

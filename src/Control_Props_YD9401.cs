@@ -252,10 +252,11 @@ namespace SolriRo
                 while (CommandStation.Instance.yd9401.mDNS_Name.Length < 5)
                     CommandStation.Instance.yd9401.mDNS_Name += " ";
 
-                // Skips the first five characters of the first TXT entry and drops the last
-                // character of the domain, e.g. "local." is logged as "local".
-                CommandStation.Instance.Log("[NET] found: " + e.Announcement.Txt[0].Substring(5) +
-                    " at " + e.Announcement.Hostname + "." + e.Announcement.Domain.Substring(0, e.Announcement.Domain.Length - 1) +
+                // Skips the first five characters of the first TXT entry (a shorter one, or none,
+                // gives an empty name) and drops the last character of the domain, e.g. "local."
+                // is logged as "local".
+                CommandStation.Instance.Log("[NET] found: " + (e.Announcement.Txt.Count > 0 && e.Announcement.Txt[0].Length >= 5 ? e.Announcement.Txt[0].Substring(5) : "") +
+                    " at " + e.Announcement.Hostname + "." + e.Announcement.Domain.Substring(0, Math.Max(e.Announcement.Domain.Length - 1, 0)) +
                     " (" + e.Announcement.Addresses[0]?.ToString() + ":" + e.Announcement.Port.ToString() + ")");
 
                 // A host matches on its full configured name, on the first five characters of that

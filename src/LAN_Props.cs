@@ -658,6 +658,7 @@ namespace SolriRo
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing) CommandStation.Instance.ProductNumberChanged -= Instance_ProductNumberChanged;
             if (disposing && components != null)
             {
                 components.Dispose();

@@ -349,12 +349,12 @@ namespace SolriRo
 
         void onServiceAdded(object sender, ServiceAnnouncementEventArgs e)
         {
-            // Expects Txt[0] to have at least 5 characters, Domain to be non-empty and Addresses
-            // to hold at least one entry. The last character of Domain is dropped, so "local."
-            // logs as "local".
-            CommandStation.Instance.Log("[NET] found: " + e.Announcement.Txt[0].Substring(5)
+            // Expects Addresses to hold at least one entry. A first TXT entry of fewer than 5
+            // characters, or none, logs as an empty name. The last character of Domain is
+            // dropped, so "local." logs as "local".
+            CommandStation.Instance.Log("[NET] found: " + (e.Announcement.Txt.Count > 0 && e.Announcement.Txt[0].Length >= 5 ? e.Announcement.Txt[0].Substring(5) : "")
                 + " at " + e.Announcement.Hostname + "." + 
-                e.Announcement.Domain.Substring(0,e.Announcement.Domain.Length-1) +
+                e.Announcement.Domain.Substring(0,Math.Max(e.Announcement.Domain.Length-1, 0)) +
                 " (" + e.Announcement.Addresses[0] + ":" + e.Announcement.Port + ")");
             handleAnnouncement(e.Announcement,true);
         }
@@ -403,6 +403,14 @@ namespace SolriRo
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                // The model outlives this window: its handlers go with it.
+                CommandStation.Instance.ProductNumberChanged -= Instance_ProductNumberChanged;
+                CommandStation.Instance.yd9401.YD9401Changed -= Yd9401_YD9401Changed;
+                CommandStation.Instance.yd9401.ETH_LinkChanged -= Yd9401_ETH_LinkChanged;
+                CommandStation.Instance.USBDisconnected -= Instance_USBDisconnected;
+            }
             if (disposing && components != null)
             {
                 components.Dispose();

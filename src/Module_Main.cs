@@ -335,9 +335,8 @@ namespace SolriRo
                 {
                     // Interactive export always uses the dialog's file; silent export uses the
                     // given filename, falling back to the dialog's file when null.
-                    FileStream stream = File.Create(prompt ? SaveFileDialog.FileName : filename ?? SaveFileDialog.FileName);
-                    new XmlSerializer(typeof(CommandStation)).Serialize(stream, CommandStation.Instance);
-                    stream.Close();
+                    using (FileStream stream = File.Create(prompt ? SaveFileDialog.FileName : filename ?? SaveFileDialog.FileName))
+                        new XmlSerializer(typeof(CommandStation)).Serialize(stream, CommandStation.Instance);
                     // The open dialog is pointed at the exported file so a later import defaults
                     // to it.
                     OpenFileDialog.FileName = SaveFileDialog.FileName;
@@ -357,15 +356,15 @@ namespace SolriRo
             {
                 try
                 {
-                    FileStream stream = File.OpenRead(prompt ? OpenFileDialog.FileName : filename ?? OpenFileDialog.FileName);
                     // DTD processing is prohibited and no resolver is set, so the file cannot pull
                     // in external entities.
                     XmlReaderSettings settings = new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null };
                     // The singleton instance is replaced by the deserialized one and then written
                     // to the device. Any failure is swallowed and reported only through the false
-                    // return value.
-                    CommandStation.Instance = new XmlSerializer(typeof(CommandStation)).Deserialize(XmlReader.Create(stream, settings)) as CommandStation;
-                    stream.Close();
+                    // return value; the file is closed either way.
+                    using (FileStream stream = File.OpenRead(prompt ? OpenFileDialog.FileName : filename ?? OpenFileDialog.FileName))
+                    using (XmlReader reader = XmlReader.Create(stream, settings))
+                        CommandStation.Instance = new XmlSerializer(typeof(CommandStation)).Deserialize(reader) as CommandStation;
                     CommandStation.Instance.SaveToModule();
                     return true;
                 }
@@ -858,12 +857,12 @@ namespace SolriRo
         #region Event handlers
         private void On_PowerChanged(string sender, OnOff state)
         {
+            // powerState is updated before do_GreenButton/do_RedButton run, so the
+            // StatusLed_Panel[1] test inside do_GreenButton sees the new power state.
+            powerState = state;
             if (state == OnOff.On) do_GreenButton();
             if (state == OnOff.Off) do_RedButton();
 
-            // powerState is updated only after do_GreenButton/do_RedButton run, so the
-            // StatusLed_Panel[1] test inside do_GreenButton still sees the previous power state.
-            powerState = state;
             if (emergencyState == OnOff.On)
             {
                 ShortReasonLabel.Text = String.Empty;
@@ -873,7 +872,7 @@ namespace SolriRo
 
         private void On_EmergencyChanged(string sender, OnOff state)
         {
-            if (state == OnOff.Off) do_GreenButton();
+            if (state == OnOff.Off) { do_GreenButton(); emergencyState = state; }
             if (state == OnOff.On)
             {
                 // Emergency stop keeps the green light on but blinking.

@@ -114,8 +114,8 @@ namespace SolriRo
 
         #region Input Validation
         /// <summary>
-        /// Null counts as valid. TryParse with default styles also accepts surrounding spaces and a
-        /// leading '+', so " 1.+2.3.4" passes. Each part must be 0 to 255.
+        /// Null counts as valid. Each part must be digits only, 0 to 255: surrounding spaces or a
+        /// sign, as in " 1.+2.3.4", make the address invalid.
         /// </summary>
         protected bool CheckIPAddress(string text)
         {
@@ -128,7 +128,7 @@ namespace SolriRo
                 int outvalue;
                 for (int i = 0; i < 4; i++)
                 {
-                    if (!Int32.TryParse(bytes[i], out outvalue))
+                    if (!Int32.TryParse(bytes[i], System.Globalization.NumberStyles.None, System.Globalization.CultureInfo.InvariantCulture, out outvalue))
                         return false;
 
                     if (outvalue > 255)
@@ -297,12 +297,16 @@ namespace SolriRo
         }
         private void NetworkChange_NetworkAvailabilityChanged(object sender, NetworkAvailabilityEventArgs e)
         {
-            StartDiscover();
+            // Network events arrive on a background thread: the discovery (a Forms timer and the
+            // shared address list) runs on the UI thread.
+            if (InvokeRequired) BeginInvoke(new MethodInvoker(StartDiscover));
+            else StartDiscover();
         }
 
         private void NetworkChange_NetworkAddressChanged(object sender, EventArgs e)
         {
-            StartDiscover();
+            if (InvokeRequired) BeginInvoke(new MethodInvoker(StartDiscover));
+            else StartDiscover();
         }
         #endregion  // Event Handlers
 
@@ -351,6 +355,15 @@ namespace SolriRo
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                // The network and the model outlive this window: its handlers go with it.
+                NetworkChange.NetworkAddressChanged -= NetworkChange_NetworkAddressChanged;
+                NetworkChange.NetworkAvailabilityChanged -= NetworkChange_NetworkAvailabilityChanged;
+                CommandStation.Instance.USBConnected -= Instance_USBConnectChanged;
+                CommandStation.Instance.USBDisconnected -= Instance_USBConnectChanged;
+                CommandStation.Instance.ProductNumberChanged -= Instance_ProductNumberChanged;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
@@ -660,6 +673,8 @@ namespace SolriRo
                     {
                     }
                 }
+                // The closed pairs are dropped, so the next round starts with its own.
+                pairs.Clear();
             }
 
             public void StopDiscover()

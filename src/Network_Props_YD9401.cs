@@ -18,8 +18,9 @@ namespace SolriRo
 			//
 			try {
 				// The value is written per executable file name, so it applies to this program
-				// only. The DWORD value 11001 selects IE11 emulation.
-				using (RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Internet Explorer\\Main\\FeatureControl\\FEATURE_BROWSER_EMULATION", true)) {
+				// only. The DWORD value 11001 selects IE11 emulation. The key is made when it does
+				// not exist yet.
+				using (RegistryKey rk = Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Internet Explorer\\Main\\FeatureControl\\FEATURE_BROWSER_EMULATION")) {
 					string keyName = Path.GetFileName(Application.ExecutablePath);
 					rk.SetValue(keyName, 11001, RegistryValueKind.DWord);
 					rk.Close();
@@ -158,8 +159,8 @@ namespace SolriRo
 					try {
 						RegistryKey rk_audio = Registry.CurrentUser.OpenSubKey("AppEvents\\Schemes\\Apps\\.Default\\SystemNotification\\.Current", false);
                         SoundPlayer sp = new SoundPlayer((string)rk_audio.GetValue(null));
-						sp.Play();
 						rk_audio.Close();
+						sp.Play();
 					} catch {
 					}
 				}
@@ -232,9 +233,9 @@ namespace SolriRo
 				
 				int i;
 				for (int n = 0; n != 4 ; n++) {
-					// int.TryParse accepts a leading sign and surrounding blanks, so " 1", "+1"
-					// and "-0" each pass as a part.
-					if (!int.TryParse(pA[n], out i)) {
+					// Digits only: a leading sign or surrounding blanks, as in " 1", "+1" or "-0",
+					// make the part invalid.
+					if (!int.TryParse(pA[n], System.Globalization.NumberStyles.None, System.Globalization.CultureInfo.InvariantCulture, out i)) {
                         return false;
                     }
 					
@@ -339,6 +340,12 @@ namespace SolriRo
 		}
 
 		protected override void Dispose(bool disposing) {
+			if (disposing) {
+				// The model outlives this window: its handlers and the browser's event sink go with it.
+				CommandStation.Instance.yd9401.ReBooted -= Yd9401_ReBooted;
+				CommandStation.Instance.yd9401.YD9401Changed -= Yd9401_YD9401Changed;
+				DetachSink();
+			}
 			if (disposing && (components != null)) {
 				components.Dispose();
 			}

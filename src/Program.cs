@@ -130,10 +130,11 @@ namespace SolriRo
             Args = args;
 
 
-            // The stored value must be a culture name; new CultureInfo throws on an unknown name,
-            // and a missing value yields null, which here resolves to the invariant culture and
-            // then falls back to English.
-            var ci = new CultureInfo(ModuleKey.GetValue("Language") as String);
+            // The stored value must be a culture name; new CultureInfo throws on a missing value
+            // (null) and on an unknown name, which then fall back to English as well.
+            CultureInfo ci;
+            try { ci = new CultureInfo(ModuleKey.GetValue("Language") as String); }
+            catch (ArgumentException) { ci = new CultureInfo("en"); }
             Thread.CurrentThread.CurrentUICulture = (SupportedLanguage(ci) ? ci : new CultureInfo("en"));
 
 

@@ -307,9 +307,9 @@ namespace SolriRo
 				CV_Address.Enabled = CV_Number.Enabled = CV_Value.Enabled = true;
 				CV_Bit0.Enabled = CV_Bit1.Enabled = CV_Bit2.Enabled = CV_Bit3.Enabled = CV_Bit4.Enabled = CV_Bit5.Enabled = CV_Bit6.Enabled = CV_Bit7.Enabled = true;
 			}
-			// Accessory addresses start at 0 and loco addresses at 1. This restores the minimum
-			// that DisableControls lowered.
-			CV_Address.Minimum = ACC_POM_Radio.Checked ? 0 : 1;
+			// Accessory and loco addresses start at 1 (an accessory's goes out one lower). This
+			// restores the minimum that DisableControls lowered.
+			CV_Address.Minimum = 1;
 
 			Prog_Progress.Style = ProgressBarStyle.Blocks;
 
@@ -445,9 +445,10 @@ namespace SolriRo
 		{
 			List<CV_csv> cvList = new List<CV_csv>();
 			CV_csv cv;
+			TextReader tr = null;
 			try
 			{
-				TextReader tr = new StreamReader(FileName);
+				tr = new StreamReader(FileName);
 				string line = tr.ReadLine();
 				while (line != null)
 				{
@@ -470,8 +471,9 @@ namespace SolriRo
 			}
 			catch (System.Exception ex)
 			{
-				// A line that fails to parse stops reading. The rows read before it are still
-				// returned.
+				// A line that fails to parse stops reading and closes the file. The rows read
+				// before it are still returned.
+				tr?.Close();
 				MessageBox.Show(ex.Message, "Error during reading CV-List file");
 			}
 			return cvList;

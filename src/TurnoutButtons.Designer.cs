@@ -6,6 +6,12 @@ namespace SolriRo
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                // The model outlives the panel: its handlers go with it.
+                CommandStation.Instance.TurnoutChanged -= Instance_TurnoutChanged;
+                CommandStation.Instance.AspectChanged -= Instance_AspectChanged;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();

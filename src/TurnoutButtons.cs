@@ -154,11 +154,11 @@ namespace SolriRo
             get { return _Aspect; }
             set
             {
-                // The box is assigned first, so a value outside its range (maximum 255) throws
+                // The box is assigned first, so a value outside its range (0 to 255) throws
                 // before _Aspect changes. The error is caught below and logged.
-                _Aspect = Aspect_Number.Value = value;
                 try
                 {
+                    _Aspect = Aspect_Number.Value = value;
                     bool changedToDefault;
                     do
                     {
@@ -167,6 +167,8 @@ namespace SolriRo
                         {
                             if (aspect.Aspect == value)
                             {
+                                // The images of the aspect shown before are released first.
+                                Aspect_Box.Image?.Dispose(); blinkOnImage?.Dispose(); blinkOffImage?.Dispose();
                                 Aspect_Box.Image = LoadImage(aspect.SteadyImage);
                                 // Trim needs non-null strings. AspectConfig's constructors fill
                                 // the image paths with empty strings, or copy them from another
@@ -273,7 +275,7 @@ namespace SolriRo
                             Throw_Button.Visible = true;
                             Aspect_Number.Visible = false;
                             Aspect_Box.Visible = false;
-                            Throw_Button.ImageIndex = 2;
+                            Throw_Button.ImageIndex = Throw_Button.Checked ? (Output == OnOff.Off ? 5 : 3) : 2;
                         }
                         break;
                     case Modes.AspectNumber:
@@ -457,6 +459,8 @@ namespace SolriRo
         {
             if (canAspects && e.Button == MouseButtons.Left)
             {
+                // The old items and their images are released before the picker is built again.
+                for (int i = AspectPicker.Items.Count - 1; i >= 0; i--) { AspectPicker.Items[i].Image?.Dispose(); AspectPicker.Items[i].Dispose(); }
                 AspectPicker.Items.Clear();
 
                 // The picker's column count grows with the number of aspects: up to 12 uses 4

@@ -594,9 +594,8 @@ namespace SolriRo
                 else
                     set();
 
-                // When nothing is selected, selectedItem is null. In that case EndsWith throws, so
-                // the caller must expect that.
-                if ( devId.StartsWith(@"USB\" + VIDPID) && devId.EndsWith(selectedItem))
+                // When nothing is selected, selectedItem is null, and no unit counts as the own one.
+                if ( devId.StartsWith(@"USB\" + VIDPID) && selectedItem != null && devId.EndsWith(selectedItem))
                 {
                     CommandStation.Instance.Log("\r\n" + Program.SolriRo + "-" + devId.Substring(devId.LastIndexOf('\\')+1) + " Disconnected\r\n\n");
                     if (devId.EndsWith(CommandStation.Instance.SerialNumber))
@@ -977,8 +976,8 @@ namespace SolriRo
         /// </summary>
         private void GetParentIdPrefix(string sernum)
         {
-            RegistryKey device = Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Enum\USB\" + CommandStation.Instance.SerialVidPid + @"\" + sernum);
-            ParentIdPrefix = device != null ? device.GetValue("ParentIdPrefix") as string : null;
+            using (RegistryKey device = Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Enum\USB\" + CommandStation.Instance.SerialVidPid + @"\" + sernum))
+                ParentIdPrefix = device != null ? device.GetValue("ParentIdPrefix") as string : null;
             if (string.IsNullOrEmpty(ParentIdPrefix))
                 ParentIdPrefix = sernum;
         }
@@ -992,15 +991,15 @@ namespace SolriRo
         private string GetPort(string mi)
         {
             string portRegKey = @"SYSTEM\CurrentControlSet\Enum\USB\" + CommandStation.Instance.SerialVidPid +(string.IsNullOrEmpty(mi)?"":"&MI_" + mi) + @"\" + ParentIdPrefix + (string.IsNullOrEmpty(mi) ? "" : "&00" + mi) + @"\" + "Device Parameters";
-            RegistryKey device = Registry.LocalMachine.OpenSubKey(portRegKey);
-            return device == null ? "" : device.GetValue("PortName") as string;
+            using (RegistryKey device = Registry.LocalMachine.OpenSubKey(portRegKey))
+                return device == null ? "" : device.GetValue("PortName") as string;
         }
 
         private string GetPortNameFromDevId(string devId)
         {
             string portRegKey = @"SYSTEM\CurrentControlSet\Enum\USB\" + devId + @"\" + "Device Parameters";
-            RegistryKey device = Registry.LocalMachine.OpenSubKey(portRegKey);
-            return device == null ? "" : device.GetValue("PortName") as string;
+            using (RegistryKey device = Registry.LocalMachine.OpenSubKey(portRegKey))
+                return device == null ? "" : device.GetValue("PortName") as string;
         }
 
         bool comboLoading = false;
@@ -1157,7 +1156,7 @@ namespace SolriRo
             isSilentUpdate = false;
             FWUpdateSuccess = false;
             // ProductNumberLock is held while the module is reloaded and the ports are checked. It
-            // is released on the confirm-cancel path and again once the export is done.
+            // is released on the abort and confirm-cancel paths and again once the export is done.
             CommandStation.Instance.ProductNumberLock = true;
             if (!CommandStation.Instance.IsDemo)
             {
@@ -1191,6 +1190,7 @@ namespace SolriRo
                         switch (MessageBox.Show("XpressNet port: "+ XNET_Port.Text + " " + string.Format(SolriRo_Properties.Resources.STILL_OPEN_PLEASE_CLOSE, XNET_Port.Text), "Update "+Program.SolriRo, MessageBoxButtons.AbortRetryIgnore, MessageBoxIcon.Error))
                         {
                             case DialogResult.Abort:
+                                CommandStation.Instance.ProductNumberLock = false;
                                 this.progressLabel.Visible = false;
                                 this.progressBar.Visible = false;
                                 return false;
@@ -1224,6 +1224,7 @@ namespace SolriRo
                         switch (MessageBox.Show("LocoNet port: " + LNET_Port.Text + " " + string.Format(SolriRo_Properties.Resources.STILL_OPEN_PLEASE_CLOSE, LNET_Port.Text), "Update " + Program.SolriRo, MessageBoxButtons.AbortRetryIgnore, MessageBoxIcon.Error))
                         {
                             case DialogResult.Abort:
+                                CommandStation.Instance.ProductNumberLock = false;
                                 this.progressLabel.Visible = false;
                                 this.progressBar.Visible = false;
                                 return false;
@@ -1265,13 +1266,15 @@ namespace SolriRo
                     CommandStation.Instance.Log("[FWU] exporting Settings\n");
                     // The settings are saved to a temp file with a unique name. After the restart,
                     // DoLoadCombo imports this file again and then sets exportFile to null. If the
-                    // export throws, the error is ignored and the update goes on.
+                    // export fails, no file is kept for that import and the update goes on.
                     exportFile = Path.GetTempPath() + Program.SolriRo + "-Update-" + Guid.NewGuid().ToString() + ".xml";
-                    CommandStation.Instance.SolriRo.ExportSettings(false, exportFile);
-                    CommandStation.Instance.Log("[FWU] Settings exported\n");
+                    if (CommandStation.Instance.SolriRo.ExportSettings(false, exportFile))
+                        CommandStation.Instance.Log("[FWU] Settings exported\n");
+                    else exportFile = null;
                 }
                 catch (Exception)
                 {
+                    exportFile = null;
                 }
             }
             else exportFile = null;
@@ -1305,7 +1308,7 @@ namespace SolriRo
                 if (!string.IsNullOrEmpty(CommandStation.Instance.COMPortName))
                 {
                     bool result = false;
-                    double t1 = DateTime.Now.TimeOfDay.TotalSeconds;
+                    double t1 = (DateTime.Now - DateTime.MinValue).TotalSeconds;
                     while (!result)
                     {
                         // Interactive mode polls every 50 ms and pumps messages so the UI stays
@@ -1314,9 +1317,9 @@ namespace SolriRo
                         result = ProgrammerInserted.WaitOne(silent?20500:50);
                         if (!silent)
                             Application.DoEvents();
-                        // The elapsed time comes from the time of day, so a wait that runs past
-                        // midnight gives a negative difference and does not time out there.
-                        if (DateTime.Now.TimeOfDay.TotalSeconds - t1 > 20)
+                        // The elapsed time counts from a fixed date, so a wait that runs past
+                        // midnight times out as well.
+                        if ((DateTime.Now - DateTime.MinValue).TotalSeconds - t1 > 20)
                         {
                             break;
                         }
@@ -1330,6 +1333,7 @@ namespace SolriRo
                         this.updateFirmware_Button.Enabled = true;
                         this.progressLabel.Visible = false;
                         this.progressBar.Visible = false;
+                        FWUpdating = false;
                         return false;
                     }
                 }
@@ -1358,7 +1362,7 @@ namespace SolriRo
                             // The priority is set to Idle while the readers are attached, and
                             // raised to AboveNormal once both async reads are running.
                             UpdProc.PriorityClass = ProcessPriorityClass.Idle;
-                            double t1 = DateTime.Now.TimeOfDay.TotalSeconds;
+                            double t1 = (DateTime.Now - DateTime.MinValue).TotalSeconds;
                             CommandStation.Instance.Log("[FWU] Firmware Update started\n");
                             isSilentUpdate = silent;
                             // Both streams are read one byte per call, starting from index 0. Each
@@ -1381,7 +1385,7 @@ namespace SolriRo
                                     Application.DoEvents();
                                 else
                                     UpdProc.WaitForExit(1000);
-                                if (DateTime.Now.TimeOfDay.TotalSeconds - t1 > (this.FWUpdater == ProgrammerType.SAMD ? 240 : 120))
+                                if ((DateTime.Now - DateTime.MinValue).TotalSeconds - t1 > (this.FWUpdater == ProgrammerType.SAMD ? 240 : 120))
                                 {
                                     if (!UpdProc.HasExited)
                                         UpdProc.Kill();
@@ -1641,6 +1645,7 @@ namespace SolriRo
 
         public void USB_Props_FormClosed(object sender, FormClosedEventArgs e)
         {
+            StopDeviceWatcher();
             if (insertWatcher!=null)
             {
                 insertWatcher.Stop();

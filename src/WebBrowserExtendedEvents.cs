@@ -39,7 +39,8 @@ namespace SolriRo
 							case '+': sb.Append(' '); break;
 							// A '%' reads the next two bytes as a hex pair, so "%41" becomes 'A'.
 							// A truncated or non-hex pair throws, which ends decoding and keeps
-							// the text built so far.
+							// the text built so far. Each byte is one char here; the bytes are
+							// read as UTF-8 at the end, so "%C3%A4" becomes the one char U+00E4.
 							case '%': sb.Append(Convert.ToChar(int.Parse("" + Convert.ToChar(_bytes[++i]) + Convert.ToChar(_bytes[++i]), System.Globalization.NumberStyles.HexNumber))); break;
 							// Each '&' between form fields becomes a line break, so "a=1&b=2"
 							// decodes to one field per line.
@@ -51,10 +52,11 @@ namespace SolriRo
 				} catch (ArgumentException) {
 				} catch (OverflowException) {
 				} catch (FormatException) {
+				} catch (IndexOutOfRangeException) {
 				}
 				
 				// A line break is always appended, also after partly decoded input.
-				return _stringValue = sb.Append('\r').Append('\n').ToString();
+				return _stringValue = Encoding.UTF8.GetString(Encoding.GetEncoding("iso-8859-1").GetBytes(sb.Append('\r').Append('\n').ToString()));
 			}
 		}
 
@@ -66,9 +68,8 @@ namespace SolriRo
 			Reset();
 			if ((_source == null) || _source.IsEmpty) return;
 
-			// The copy is one byte shorter than the source, so its last byte is dropped. This
-			// assumes a non-empty source, which the check above ensures.
-			_bytes = new byte[_source.ArrayValue.Length - 1];
+			// The copy holds every byte of the source.
+			_bytes = new byte[_source.ArrayValue.Length];
 			for (int i = 0; i != _bytes.Length; _bytes[i] = _source.ArrayValue[i++]);
 		}
 

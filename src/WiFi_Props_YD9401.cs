@@ -470,7 +470,7 @@ namespace SolriRo
                         if (cmd.Start())
                         {
                             cmd.PriorityClass = ProcessPriorityClass.Idle;
-                            double updateStarted = System.DateTime.Now.TimeOfDay.TotalSeconds;
+                            double updateStarted = (System.DateTime.Now - System.DateTime.MinValue).TotalSeconds;
                             CommandStation.Instance.Log("[FWU] " + UpdateType(spiffsOnly) + " started\n");
                             isSilentUpdate = silent;
                             stdOutputReadIndex = 0;
@@ -491,9 +491,9 @@ namespace SolriRo
                                 else
                                     cmd.WaitForExit(1000);
 
-                                // The clock is read as seconds since midnight, so the 300 second
-                                // limit compares two TimeOfDay readings.
-                                if (System.DateTime.Now.TimeOfDay.TotalSeconds - updateStarted > 300) // longer than 300 sec ?!
+                                // The clock is read as seconds since a fixed date, so the 300 second
+                                // limit holds past midnight too.
+                                if ((System.DateTime.Now - System.DateTime.MinValue).TotalSeconds - updateStarted > 300) // longer than 300 sec ?!
                                 {
                                     if (!cmd.HasExited)
                                         cmd.Kill();
@@ -505,6 +505,8 @@ namespace SolriRo
                                     isSilentUpdate = false;
                                     progressLabel.Visible = false;
                                     progressBar.Visible = false;
+                                    // The port is reopened on this path too.
+                                    CommandStation.Instance.OpenCOMPort(true);
                                     return false;
                                 }
                             }
@@ -604,7 +606,7 @@ namespace SolriRo
             byte b = buffer[index];
             string s = Encoding.ASCII.GetString(buffer, 0, index);
 
-            if( b!=0x0d && !s.StartsWith("Wrote ") && !s.StartsWith("Uploading ") && !s.StartsWith("Running ") || s.StartsWith("Connecting.") )
+            if( b==0x0d || s.StartsWith("Wrote ") || s.StartsWith("Uploading ") || s.StartsWith("Running ") || s.StartsWith("Connecting.") )
             {
                 Process_Data(sender, s);
 
@@ -795,6 +797,12 @@ namespace SolriRo
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                // The model outlives this window: its handlers go with it.
+                CommandStation.Instance.yd9401.YD9401Changed -= Yd9401_YD9401Changed;
+                CommandStation.Instance.yd9401.WiFi_AP_Added -= Yd9401_WiFi_AP_Added;
+            }
             if (disposing && components != null)
             {
                 components.Dispose();

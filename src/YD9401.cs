@@ -377,7 +377,7 @@ namespace SolriRo
 		public string mDNS_Name
 		{
 			get { return _mDNS_Name; }
-			set { if (_mDNS_Name != value) NotifyPropertyChanged(ref _mDNS_Name, value, "mDNS_HostName"); }
+			set { if (_mDNS_Name != value) NotifyPropertyChanged(ref _mDNS_Name, value, "mDNS_Name"); }
 		}
 
 		public string ETH_MAC_Address

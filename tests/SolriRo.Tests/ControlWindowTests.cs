@@ -17,7 +17,8 @@ namespace SolriRo.Tests
 {
     /// <summary>
     /// The Control window of both families: Control_Props_YD9401 (7001/7004) and Control_Props (5000/7000/7003),
-    /// which the product change puts in its place. Each test opens it from the front panel.
+    /// which the product change puts in its place. Each test opens it from the front panel, as it does the HLK
+    /// WiFi window whose discovery the Control window of the older stations shares.
     /// </summary>
     public class ControlWindowTests : IDisposable
     {
@@ -81,10 +82,11 @@ namespace SolriRo.Tests
             });
         }
 
-        [Fact]
-        public void MdnsAnnouncementFillsTheAddressList()
+        [Theory, InlineData("name=YD9401", "YD9401"), InlineData(null, "")]
+        public void MdnsAnnouncementFillsTheAddressList(string txt, string name)
         {
-            using (new MdnsAnnouncer("YD9401", 5590, new[] { "name=YD9401" }))
+            // A TXT record that is empty gives no name, and the announcement counts all the same.
+            using (new MdnsAnnouncer("YD9401", 5590, txt == null ? new string[0] : new[] { txt }))
             {
                 ComboBox list = App.Field<ComboBox>(Open("7001"), "ipAddress");
                 Assert.True(Ui.WaitFor(() => list.Items.Contains("127.0.0.1") && cs.CMD_Port == 5590));
@@ -98,40 +100,43 @@ namespace SolriRo.Tests
                     Assert.Equal("127.0.0.1", cs.IPAddress);
                     Assert.Equal("127.0.0.1", Program.ModuleKey.GetValue("IPAddress"));
                 });
-                Assert.Contains("[NET] found: YD9401 at YD9401.local (127.0.0.1:5590)", MainWindowTests.LogText());
+                Assert.Contains("[NET] found: " + name + " at YD9401.local (127.0.0.1:5590)", MainWindowTests.LogText());
             }
         }
 
         [Fact]
         public void HlkProbeAnswerFillsTheAddressList()
         {
-            // The module listens on UDP 988 and answers each probe to its sender.
-            List<string> probes = new List<string>();
-            using (UdpClient module = new UdpClient(988))
+            using (HlkModule module = new HlkModule())
             {
-                new Thread(() =>
-                {
-                    try
-                    {
-                        while (true)
-                        {
-                            IPEndPoint from = null;
-                            byte[] data = module.Receive(ref from);
-                            Thread.Sleep(100);
-                            module.Send(new byte[] { 0 }, 1, from);
-                            lock (probes) probes.Add(Encoding.ASCII.GetString(data) + " from " + from);
-                        }
-                    }
-                    catch (Exception)
-                    {
-                        // closed
-                    }
-                }) { IsBackground = true }.Start();
                 Ui.Run(() => cs.IPAddress = "");
                 ComboBox list = App.Field<ComboBox>(Open("5000"), "ipAddress");
                 Assert.True(Ui.WaitFor(() => list.Items.Contains("127.0.0.1")));
-                lock (probes) Assert.Contains("HLK from 127.0.0.1:5002", probes);
+                lock (module.Probes) Assert.Contains("HLK from 127.0.0.1:5002", module.Probes);
                 Assert.Equal("127.0.0.1", Ui.Run(() => cs.IPAddress));
+            }
+        }
+
+        [Fact]
+        public void NetworkChangeStartsTheHlkWindowsDiscoveryOnTheUiThread()
+        {
+            PropertyForm wifi = Ui.Run(() =>
+            {
+                cs.ProductNumber = "5000";
+                return App.Open<WiFi_Props>("WiFi_Label");
+            });
+            ComboBox list = App.Field<ComboBox>(wifi, "IP_Combo");
+            // Hidden, the window ends the round it runs with the fallback address and starts no other.
+            Ui.Run(() => wifi.Hide());
+            Assert.True(Ui.WaitFor(() => !App.Field<System.Windows.Forms.Timer>(wifi, "discoverTimer").Enabled && list.Items.Contains("192.168.16.254")));
+            using (new HlkModule())
+            {
+                // As the framework raises it: on a thread of its own.
+                Thread network = new Thread(() => typeof(Network_Props).GetMethod("NetworkChange_NetworkAddressChanged", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(wifi, new object[] { null, EventArgs.Empty }));
+                network.Start();
+                network.Join();
+                Assert.True(Ui.WaitFor(() => list.Items.Contains("127.0.0.1")));
             }
         }
 
@@ -232,5 +237,36 @@ namespace SolriRo.Tests
                 language.SelectedItem = new CultureInfo("en").DisplayName;
             });
         }
+    }
+
+    /// <summary>The HLK module: it listens on UDP 988 and answers each probe to its sender.</summary>
+    class HlkModule : IDisposable
+    {
+        readonly UdpClient module = new UdpClient(988);
+        public readonly List<string> Probes = new List<string>();
+
+        public HlkModule()
+        {
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        IPEndPoint from = null;
+                        byte[] data = module.Receive(ref from);
+                        Thread.Sleep(100);
+                        module.Send(new byte[] { 0 }, 1, from);
+                        lock (Probes) Probes.Add(Encoding.ASCII.GetString(data) + " from " + from);
+                    }
+                }
+                catch (Exception)
+                {
+                    // closed
+                }
+            }) { IsBackground = true }.Start();
+        }
+
+        public void Dispose() => module.Close();
     }
 }

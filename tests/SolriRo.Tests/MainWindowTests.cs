@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using CommandStationStandIn;
 using Xunit;
@@ -132,10 +135,14 @@ namespace SolriRo.Tests
             };
             press(green, 0, "DR.P:ON", () => main.GreenPowerLed_Panel.On);
             press(red, 2, "DR.E:ON", () => reason.Text == "Emergency Stop");
+            // Released at the station, the emergency stop is over: the next press stops again.
+            station.Console("emergency off");
+            Assert.True(Ui.WaitFor(() => reason.Text == ""));
+            press(red, 2, "DR.E:ON", () => reason.Text == "Emergency Stop");
             press(red, 2, "DR.P:OFF", () => main.RedPowerLed_Panel.On && reason.Text == "");
             press(red, 1, "DR.E:ON", () => reason.Text == "Emergency Stop");
             press(red, 0, "DR.P:OFF", () => reason.Text == "");
-            Assert.Equal(5, station.Received.Count);
+            Assert.Equal(6, station.Received.Count);
             Ui.Run(() => cs.cmd.ButtonAction = action);
             App.Disconnect(station);
         }
@@ -242,6 +249,43 @@ namespace SolriRo.Tests
                     }
                 else if (c is Panel || c is GroupBox) AssertInside(c, path + "/" + c.Name);
             }
+        }
+
+        [Theory, InlineData(null), InlineData("xx-nowhere")]
+        public void StartsWithAStoredLanguageThatIsMissingOrNoCultureAndLetsTheBrowserEmulateIE11(string language)
+        {
+            // The README's start, with a user registry of its own (Mono keeps it under HOME): the program's key holds
+            // no language, or one that names no culture.
+            string home = Path.Combine(Path.GetTempPath(), "solriro-home-" + Guid.NewGuid());
+            string key = Path.Combine(home, ".mono", "registry", "CurrentUser", "software", "solriro", "yd7000");
+            Directory.CreateDirectory(key);
+            File.WriteAllText(Path.Combine(key, "values.xml"), "<values><value name=\"Measurements\" type=\"string\">1</value>"
+                + (language == null ? "" : "<value name=\"Language\" type=\"string\">" + language + "</value>") + "</values>");
+            string emulation = Path.Combine(home, ".mono", "registry", "CurrentUser", "software", "microsoft", "internet explorer", "main",
+                "featurecontrol", "feature_browser_emulation", "values.xml");
+            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SolriRo.exe") + "\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true
+            };
+            start.EnvironmentVariables["HOME"] = home;
+            start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            StringBuilder errors = new StringBuilder();
+            using (Process program = Process.Start(start))
+            {
+                program.ErrorDataReceived += (s, e) => { lock (errors) errors.AppendLine(e.Data); };
+                program.OutputDataReceived += (s, e) => { lock (errors) errors.AppendLine(e.Data); };
+                program.BeginErrorReadLine();
+                program.BeginOutputReadLine();
+                // The LAN window's class sets the emulation once the main window makes it.
+                bool emulated = System.Threading.SpinWait.SpinUntil(() => File.Exists(emulation) || program.HasExited, 60000);
+                bool running = !program.WaitForExit(1000);
+                if (running) program.Kill();
+                lock (errors) Assert.True(emulated && running, errors.ToString());
+            }
+            Assert.Contains("<value name=\"SolriRo.exe\" type=\"int\">11001</value>", File.ReadAllText(emulation).Replace("\n", " "));
+            Directory.Delete(home, true);
         }
 
         [Fact]

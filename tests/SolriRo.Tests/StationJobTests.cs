@@ -171,6 +171,9 @@ namespace SolriRo.Tests
             Assert.True(Ui.WaitFor(() => updates == 2));
             cs.yd9401.YD9401Changed -= counted;
             Assert.True(Ui.WaitFor(() => link.Text == "UP 100Mbps, Full Duplex" && clients.Rows.Count == 2));
+            // The module's command service, announced with an empty TXT record, is shown as running.
+            using (new MdnsAnnouncer("YD9401", 5591, new string[0]))
+                Assert.True(Ui.WaitFor(() => cs.yd9401.YCMD_Color == Color.ForestGreen));
             Button apply = App.Field<Button>(lan, "Apply_Button");
             Panel restart = App.Field<Panel>(lan, "rebootPanel");
             Ui.Run(() =>
@@ -258,6 +261,10 @@ namespace SolriRo.Tests
             // An aspect set at the station turns a plain turnout button into an aspect number.
             station.Console("aspect 2 7");
             Assert.True(Ui.WaitFor(() => buttons[2].Mode == Modes.AspectNumber && buttons[2].Aspect == 7));
+            // An aspect past the number box's range is logged by the button, which keeps the one it shows.
+            station.Console("aspect 2 300");
+            Assert.True(Ui.WaitFor(() => MainWindowTests.LogText().Contains("Aspect Setting error")));
+            Assert.Equal(7, Ui.Run(() => buttons[2].Aspect));
             Assert.True(Got("T: 0 /*") && Got("T: 0 //"));
             Ui.Run(() => board.Close());
         }
@@ -279,6 +286,9 @@ namespace SolriRo.Tests
             Assert.True(Ui.WaitFor(() => Window("Control_Label") is Control_Props_YD9401 && Window("LAN_Label") is LAN_Props_YD9401
                 && Window("WiFi_Label") is WiFi_Props_YD9401));
             Assert.Equal("7001", Ui.Run(() => cs.ProductNumber));
+            // The swapped-out windows are gone for good: no event of the model calls one of them any more.
+            Assert.DoesNotContain(new object[] { cs, cs.yd9401 }.SelectMany(o => o.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                .Select(f => f.GetValue(o)).OfType<Delegate>().SelectMany(d => d.GetInvocationList())), h => (h.Target as PropertyForm)?.IsDisposed == true);
             // The same number with a revision: the front panel and the export dialog name it.
             station.Revision = "E";
             Ui.Run(() => Send("Q:P"));

@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using CommandStationStandIn;
 using Xunit;
@@ -7,7 +9,8 @@ using Xunit;
 namespace SolriRo.Tests
 {
     /// <summary>
-    /// The USB window in demo, with the WMI stand-in that never reports a device.
+    /// The USB window in demo, with the WMI stand-in that never reports a device, and the module's firmware update
+    /// that the WiFi window runs.
     /// </summary>
     public class UsbTests : IDisposable
     {
@@ -51,6 +54,42 @@ namespace SolriRo.Tests
             Assert.Equal("Update " + Program.SolriRo, App.Asked.Last());
             Assert.DoesNotContain("U:F:", log);
             Assert.False(Ui.Run(() => App.Field<bool>(usb, "FWUpdating")));
+            // Forced with Ctrl, with a port: a unit that does not enter update mode within 20 s ends the update.
+            Ui.Run(() =>
+            {
+                string port = cs.COMPortName;
+                cs.COMPortName = "/dev/null";
+                // The window is active again once the question is gone.
+                App.Raise(usb, "OnActivated");
+                using (App.Answer(DialogResult.OK))
+                using (App.Hold(Keys.ControlKey))
+                    App.Field<Button>(usb, "updateFirmware_Button").PerformClick();
+                cs.COMPortName = port;
+            });
+            Assert.StartsWith(Program.SolriRo, App.Asked.Last());
+            Assert.False(Ui.Run(() => App.Field<bool>(usb, "FWUpdating")));
+        }
+
+        [Fact]
+        public void ModuleUpdateOutputIsLoggedLineByLineAndItsPercentMovesTheBar()
+        {
+            WiFi_Props_YD9401 wifi = Ui.Run(() => App.Open<WiFi_Props_YD9401>("WiFi_Label"));
+            Ui.Run(() =>
+            {
+                int from = Log().Length;
+                // As the read callback hands on each byte that the flasher writes: into the buffer at the window's index.
+                byte[] buffer = App.Field<byte[]>(wifi, "stdOutputReadBuffer");
+                MethodInfo read = typeof(WiFi_Props_YD9401).GetMethod("DoOut", BindingFlags.Instance | BindingFlags.NonPublic);
+                foreach (byte b in Encoding.ASCII.GetBytes("Connecting....\r\nWriting at 0x00010000... (45 %)\r\n"))
+                {
+                    buffer[App.Field<int>(wifi, "stdOutputReadIndex")] = b;
+                    read.Invoke(wifi, null);
+                }
+                CommandStation.Delay(0);
+                Assert.Contains("[FWU] Writing at 0x00010000... (45 %)", Log().Substring(from));
+                Assert.Equal(45, App.Field<ProgressBar>(wifi, "progressBar").Value);
+                wifi.Hide();
+            });
         }
 
         [Fact]
