@@ -278,13 +278,13 @@ namespace SolriRo.Tests
                 program.OutputDataReceived += (s, e) => { lock (errors) errors.AppendLine(e.Data); };
                 program.BeginErrorReadLine();
                 program.BeginOutputReadLine();
-                // The LAN window's class sets the emulation once the main window makes it.
-                bool emulated = System.Threading.SpinWait.SpinUntil(() => File.Exists(emulation) || program.HasExited, 60000);
+                // The LAN window's class sets the emulation once the main window makes it; Mono writes the key out soon after.
+                bool emulated = System.Threading.SpinWait.SpinUntil(() => (File.Exists(emulation)
+                    && File.ReadAllText(emulation).Replace("\n", " ").Contains("<value name=\"SolriRo.exe\" type=\"int\">11001</value>")) || program.HasExited, 60000);
                 bool running = !program.WaitForExit(1000);
                 if (running) program.Kill();
                 lock (errors) Assert.True(emulated && running, errors.ToString());
             }
-            Assert.Contains("<value name=\"SolriRo.exe\" type=\"int\">11001</value>", File.ReadAllText(emulation).Replace("\n", " "));
             Directory.Delete(home, true);
         }
 
