@@ -271,11 +271,11 @@ namespace SolriRo.Tests
             };
             start.EnvironmentVariables["HOME"] = home;
             start.EnvironmentVariables["MONO_IOMAP"] = "all";
-            StringBuilder errors = new StringBuilder();
+            StringBuilder output = new StringBuilder();
             using (Process program = Process.Start(start))
             {
-                program.ErrorDataReceived += (s, e) => { lock (errors) errors.AppendLine(e.Data); };
-                program.OutputDataReceived += (s, e) => { lock (errors) errors.AppendLine(e.Data); };
+                program.ErrorDataReceived += (s, e) => { lock (output) output.AppendLine(e.Data); };
+                program.OutputDataReceived += (s, e) => { lock (output) output.AppendLine(e.Data); };
                 program.BeginErrorReadLine();
                 program.BeginOutputReadLine();
                 // The LAN window's class sets the emulation once the main window makes it; Mono writes the key out soon after.
@@ -283,7 +283,7 @@ namespace SolriRo.Tests
                     && File.ReadAllText(emulation).Replace("\n", " ").Contains("<value name=\"SolriRo.exe\" type=\"int\">11001</value>")) || program.HasExited, 60000);
                 bool running = !program.WaitForExit(1000);
                 if (running) program.Kill();
-                lock (errors) Assert.True(emulated && running, errors.ToString());
+                lock (output) Assert.True(emulated && running, output.ToString());
             }
             Directory.Delete(home, true);
         }
