@@ -164,9 +164,9 @@ namespace SolriRo
             base.OnIPAddressChanged(sender, e);
         }
 
-        protected override void OnValidatingIPAddres(object sender, CancelEventArgs e)
+        protected override void OnValidatingIPAddress(object sender, CancelEventArgs e)
         {
-            base.OnValidatingIPAddres(sender, e);
+            base.OnValidatingIPAddress(sender, e);
         }
 
         protected override void OnVisibleChanged(EventArgs e)
@@ -1232,7 +1232,7 @@ namespace SolriRo
             SecondaryDNS.Tag = "Update";
             TheTooltip.SetToolTip(SecondaryDNS, resources.GetString("SecondaryDNS.ToolTip"));
             SecondaryDNS.TextChanged += OnIPAddressChanged;
-            SecondaryDNS.Validating += OnValidatingIPAddres;
+            SecondaryDNS.Validating += OnValidatingIPAddress;
             // 
             // SecondaryDNSLabel
             // 
@@ -1254,7 +1254,7 @@ namespace SolriRo
             PrimaryDNS.Tag = "Update";
             TheTooltip.SetToolTip(PrimaryDNS, resources.GetString("PrimaryDNS.ToolTip"));
             PrimaryDNS.TextChanged += OnIPAddressChanged;
-            PrimaryDNS.Validating += OnValidatingIPAddres;
+            PrimaryDNS.Validating += OnValidatingIPAddress;
             // 
             // PrimaryDNSLabel
             // 
@@ -1276,7 +1276,7 @@ namespace SolriRo
             DefaultGateway.Tag = "Update";
             TheTooltip.SetToolTip(DefaultGateway, resources.GetString("DefaultGateway.ToolTip"));
             DefaultGateway.TextChanged += OnIPAddressChanged;
-            DefaultGateway.Validating += OnValidatingIPAddres;
+            DefaultGateway.Validating += OnValidatingIPAddress;
             // 
             // DefaultGatewayLabel
             // 
@@ -1298,7 +1298,7 @@ namespace SolriRo
             SubnetMask.Tag = "Update";
             TheTooltip.SetToolTip(SubnetMask, resources.GetString("SubnetMask.ToolTip"));
             SubnetMask.TextChanged += OnIPAddressChanged;
-            SubnetMask.Validating += OnValidatingIPAddres;
+            SubnetMask.Validating += OnValidatingIPAddress;
             // 
             // SubnetMaskLabel
             // 
@@ -1320,7 +1320,7 @@ namespace SolriRo
             LAN_IPAddress.Tag = "Update";
             TheTooltip.SetToolTip(LAN_IPAddress, resources.GetString("LAN_IPAddress.ToolTip"));
             LAN_IPAddress.TextChanged += OnIPAddressChanged;
-            LAN_IPAddress.Validating += OnValidatingIPAddres;
+            LAN_IPAddress.Validating += OnValidatingIPAddress;
             // 
             // LAN_IPAddressLabel
             // 

@@ -172,9 +172,9 @@ namespace SolriRo
             base.OnControlValueChanged(sender, e);
         }
 
-        protected override void OnValidatingIPAddres(object sender, System.ComponentModel.CancelEventArgs e)
+        protected override void OnValidatingIPAddress(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            base.OnValidatingIPAddres(sender, e);
+            base.OnValidatingIPAddress(sender, e);
         }
 
         protected override void ApplyForm()
@@ -903,7 +903,7 @@ namespace SolriRo
             IPErrorProvider.SetIconAlignment(SecondaryDNS, (ErrorIconAlignment)resources.GetObject("SecondaryDNS.IconAlignment"));
             SecondaryDNS.Name = "SecondaryDNS";
             SecondaryDNS.Tag = "Update";
-            SecondaryDNS.Validating += new System.ComponentModel.CancelEventHandler(OnValidatingIPAddres);
+            SecondaryDNS.Validating += new System.ComponentModel.CancelEventHandler(OnValidatingIPAddress);
             // 
             // SecondaryDNSLabel
             // 
@@ -917,7 +917,7 @@ namespace SolriRo
             IPErrorProvider.SetIconAlignment(PrimaryDNS, (ErrorIconAlignment)resources.GetObject("PrimaryDNS.IconAlignment"));
             PrimaryDNS.Name = "PrimaryDNS";
             PrimaryDNS.Tag = "Update";
-            PrimaryDNS.Validating += new System.ComponentModel.CancelEventHandler(OnValidatingIPAddres);
+            PrimaryDNS.Validating += new System.ComponentModel.CancelEventHandler(OnValidatingIPAddress);
             // 
             // PrimaryDNSLabel
             // 
@@ -931,7 +931,7 @@ namespace SolriRo
             IPErrorProvider.SetIconAlignment(DefaultGateway, (ErrorIconAlignment)resources.GetObject("DefaultGateway.IconAlignment"));
             DefaultGateway.Name = "DefaultGateway";
             DefaultGateway.Tag = "Update";
-            DefaultGateway.Validating += new System.ComponentModel.CancelEventHandler(OnValidatingIPAddres);
+            DefaultGateway.Validating += new System.ComponentModel.CancelEventHandler(OnValidatingIPAddress);
             // 
             // DefaultGatewayLabel
             // 
@@ -945,7 +945,7 @@ namespace SolriRo
             IPErrorProvider.SetIconAlignment(SubnetMask, (ErrorIconAlignment)resources.GetObject("SubnetMask.IconAlignment"));
             SubnetMask.Name = "SubnetMask";
             SubnetMask.Tag = "Update";
-            SubnetMask.Validating += new System.ComponentModel.CancelEventHandler(OnValidatingIPAddres);
+            SubnetMask.Validating += new System.ComponentModel.CancelEventHandler(OnValidatingIPAddress);
             // 
             // SubnetMaskLabel
             // 
@@ -959,7 +959,7 @@ namespace SolriRo
             IPErrorProvider.SetIconAlignment(LAN_IPAddress, (ErrorIconAlignment)resources.GetObject("LAN_IPAddress.IconAlignment"));
             LAN_IPAddress.Name = "LAN_IPAddress";
             LAN_IPAddress.Tag = "Update";
-            LAN_IPAddress.Validating += new System.ComponentModel.CancelEventHandler(OnValidatingIPAddres);
+            LAN_IPAddress.Validating += new System.ComponentModel.CancelEventHandler(OnValidatingIPAddress);
             // 
             // LAN_IPAddressLabel
             // 
@@ -1007,7 +1007,7 @@ namespace SolriRo
             IPErrorProvider.SetIconAlignment(LAN_IPAddress_Basic, (ErrorIconAlignment)resources.GetObject("LAN_IPAddress_Basic.IconAlignment"));
             LAN_IPAddress_Basic.Name = "LAN_IPAddress_Basic";
             LAN_IPAddress_Basic.Tag = "Update";
-            LAN_IPAddress_Basic.Validating += new System.ComponentModel.CancelEventHandler(OnValidatingIPAddres);
+            LAN_IPAddress_Basic.Validating += new System.ComponentModel.CancelEventHandler(OnValidatingIPAddress);
             // 
             // LAN_IPAddressLabel_Basic
             // 

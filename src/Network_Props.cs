@@ -156,7 +156,7 @@ namespace SolriRo
             IPErrorProvider.SetError(control, inputIsValid ? null : SolriRo.SolriRo_Properties.Resources.ENTER_VALID_IP);
             return inputIsValid;
         }
-        protected virtual void OnValidatingIPAddres(object sender, System.ComponentModel.CancelEventArgs e)
+        protected virtual void OnValidatingIPAddress(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if(!CheckAndSetErrorIPAddress(sender as Control))
             {
@@ -516,7 +516,7 @@ namespace SolriRo
             this.TheTooltip.SetToolTip(this.IP_Combo, resources.GetString("IP_Combo.ToolTip"));
             this.IP_Combo.SelectedIndexChanged += new System.EventHandler(this.IP_Combo_SelectedIndexChanged);
             this.IP_Combo.TextChanged += new System.EventHandler(this.IP_Combo_TextChanged);
-            this.IP_Combo.Validating += new System.ComponentModel.CancelEventHandler(this.OnValidatingIPAddres);
+            this.IP_Combo.Validating += new System.ComponentModel.CancelEventHandler(this.OnValidatingIPAddress);
             // 
             // refreshButton
             // 

@@ -271,7 +271,7 @@ namespace SolriRo
 			return valid;
 		}
 		
-		protected virtual void OnValidatingIPAddres(object sender, System.ComponentModel.CancelEventArgs e) {
+		protected virtual void OnValidatingIPAddress(object sender, System.ComponentModel.CancelEventArgs e) {
 			if (!CheckAndSetErrorIPAddress(sender as Control)) {
 				SystemSounds.Asterisk.Play();
 				// Cancelling keeps focus in the field until a valid address or nothing is entered.

@@ -83,9 +83,9 @@ namespace SolriRo
             Utils.RestorePosition("WiFi/Location", this);
         }
 
-        protected override void OnValidatingIPAddres(object sender, CancelEventArgs e)
+        protected override void OnValidatingIPAddress(object sender, CancelEventArgs e)
         {
-            base.OnValidatingIPAddres(sender, e);
+            base.OnValidatingIPAddress(sender, e);
         }
 
         protected override void ApplyForm()
@@ -1016,7 +1016,7 @@ namespace SolriRo
             IPErrorProvider.SetIconAlignment(IP_Address_Basic, (ErrorIconAlignment)resources.GetObject("IP_Address_Basic.IconAlignment"));
             IP_Address_Basic.Name = "IP_Address_Basic";
             IP_Address_Basic.Tag = "Update";
-            IP_Address_Basic.Validating += new CancelEventHandler(OnValidatingIPAddres);
+            IP_Address_Basic.Validating += new CancelEventHandler(OnValidatingIPAddress);
             IP_Address_Basic.Validated += new EventHandler(WiFi_Basic_IPAddress_Validated);
 
             resources.ApplyResources(Password_Basic, "Password_Basic");
@@ -1125,7 +1125,7 @@ namespace SolriRo
             IPErrorProvider.SetIconAlignment(SecondaryDNS, (ErrorIconAlignment)resources.GetObject("SecondaryDNS.IconAlignment"));
             SecondaryDNS.Name = "SecondaryDNS";
             SecondaryDNS.Tag = "Update";
-            SecondaryDNS.Validating += new CancelEventHandler(OnValidatingIPAddres);
+            SecondaryDNS.Validating += new CancelEventHandler(OnValidatingIPAddress);
 
             resources.ApplyResources(FactoryHostName, "FactoryHostName");
             FactoryHostName.Name = "FactoryHostName";
@@ -1146,7 +1146,7 @@ namespace SolriRo
             IPErrorProvider.SetIconAlignment(PrimaryDNS, (ErrorIconAlignment)resources.GetObject("PrimaryDNS.IconAlignment"));
             PrimaryDNS.Name = "PrimaryDNS";
             PrimaryDNS.Tag = "Update";
-            PrimaryDNS.Validating += new CancelEventHandler(OnValidatingIPAddres);
+            PrimaryDNS.Validating += new CancelEventHandler(OnValidatingIPAddress);
 
             resources.ApplyResources(WiFi_HostnameLabel, "WiFi_HostnameLabel");
             WiFi_HostnameLabel.Name = "WiFi_HostnameLabel";
@@ -1159,7 +1159,7 @@ namespace SolriRo
             IPErrorProvider.SetIconAlignment(SubnetMask, (ErrorIconAlignment)resources.GetObject("SubnetMask.IconAlignment"));
             SubnetMask.Name = "SubnetMask";
             SubnetMask.Tag = "Update";
-            SubnetMask.Validating += new CancelEventHandler(OnValidatingIPAddres);
+            SubnetMask.Validating += new CancelEventHandler(OnValidatingIPAddress);
             SubnetMask.Validated += new EventHandler(WiFi_SubnetMask_Validated);
 
             resources.ApplyResources(DefaultGateway, "DefaultGateway");
@@ -1167,7 +1167,7 @@ namespace SolriRo
             IPErrorProvider.SetIconAlignment(DefaultGateway, (ErrorIconAlignment)resources.GetObject("DefaultGateway.IconAlignment"));
             DefaultGateway.Name = "DefaultGateway";
             DefaultGateway.Tag = "Update";
-            DefaultGateway.Validating += new CancelEventHandler(OnValidatingIPAddres);
+            DefaultGateway.Validating += new CancelEventHandler(OnValidatingIPAddress);
 
             resources.ApplyResources(DefaultGatewayLabel, "DefaultGatewayLabel");
             DefaultGatewayLabel.Name = "DefaultGatewayLabel";
@@ -1180,7 +1180,7 @@ namespace SolriRo
             IPErrorProvider.SetIconAlignment(IP_Address, (ErrorIconAlignment)resources.GetObject("IP_Address.IconAlignment"));
             IP_Address.Name = "IP_Address";
             IP_Address.Tag = "Update";
-            IP_Address.Validating += new CancelEventHandler(OnValidatingIPAddres);
+            IP_Address.Validating += new CancelEventHandler(OnValidatingIPAddress);
             IP_Address.Validated += new EventHandler(WiFi_IPAddress_Validated);
 
             resources.ApplyResources(WiFi_SubnetMaskLabel, "WiFi_SubnetMaskLabel");
@@ -1201,7 +1201,7 @@ namespace SolriRo
             IPErrorProvider.SetIconAlignment(End_IPAddress, (ErrorIconAlignment)resources.GetObject("End_IPAddress.IconAlignment"));
             End_IPAddress.Name = "End_IPAddress";
             End_IPAddress.Tag = "Update";
-            End_IPAddress.Validating += new CancelEventHandler(OnValidatingIPAddres);
+            End_IPAddress.Validating += new CancelEventHandler(OnValidatingIPAddress);
 
             resources.ApplyResources(End_IPAddressLabel, "End_IPAddressLabel");
             End_IPAddressLabel.Name = "End_IPAddressLabel";
@@ -1224,7 +1224,7 @@ namespace SolriRo
             IPErrorProvider.SetIconAlignment(Start_IPAddress, (ErrorIconAlignment)resources.GetObject("Start_IPAddress.IconAlignment"));
             Start_IPAddress.Name = "Start_IPAddress";
             Start_IPAddress.Tag = "Update";
-            Start_IPAddress.Validating += new CancelEventHandler(OnValidatingIPAddres);
+            Start_IPAddress.Validating += new CancelEventHandler(OnValidatingIPAddress);
 
             resources.ApplyResources(Start_IPAddressLabel, "Start_IPAddressLabel");
             Start_IPAddressLabel.Name = "Start_IPAddressLabel";
