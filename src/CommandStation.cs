@@ -32,7 +32,7 @@ namespace SolriRo
         public delegate void ProductNumberEventHandler(string product);
         public delegate void VersionChangedEventHandler(string version);
         public delegate void USBConnectEventHandler(string device);
-        public delegate void ProgStatusEventHandler(string bus, string log);
+        public delegate void ProgStatusEventHandler(string sender, string log);
         public delegate void TurnoutEventHandler(string sender, int turnout, ThrownClosed state, OnOff output);
         public delegate void AspectEventHandler(string sender, int turnout, int aspect);
 

@@ -609,7 +609,7 @@ namespace SolriRo
         /// opmodeBindingSource into OpModeSettings.GatewayRadio, so the next line reads true and
         /// clears bridge mode.
         /// </summary>
-        private void GateWayRadio_Click(object sender, EventArgs e)
+        private void GatewayRadio_Click(object sender, EventArgs e)
         {
             if (!OpModeSettings.GatewayRadio)
             {
@@ -620,7 +620,7 @@ namespace SolriRo
         }
 
         /// <summary>
-        /// This mirrors GateWayRadio_Click. With AutoCheck off, a click acts only when bridge mode
+        /// This mirrors GatewayRadio_Click. With AutoCheck off, a click acts only when bridge mode
         /// is not already set, and the bound Checked value makes the following line clear gateway
         /// mode.
         /// </summary>
@@ -1445,7 +1445,7 @@ namespace SolriRo
             GatewayRadio.Tag = "Update";
             TheTooltip.SetToolTip(GatewayRadio, resources.GetString("GatewayRadio.ToolTip"));
             GatewayRadio.UseVisualStyleBackColor = true;
-            GatewayRadio.Click += GateWayRadio_Click;
+            GatewayRadio.Click += GatewayRadio_Click;
             // 
             // WANSettings
             // 

@@ -133,7 +133,7 @@ namespace SolriRo
             // Status light starts flashing at once on startup.
             StatusLed_Panel.Flash(0, 75, 1, 2000);
 
-            InitializeYD9401Timers();
+            InitializeDemoTimers();
 
             CommandStation.Instance.PowerChanged += new CommandStation.PowerEventHandler(On_PowerChanged);
             CommandStation.Instance.EmergencyChanged += new CommandStation.EmergencyEventHandler(On_EmergencyChanged);
@@ -148,7 +148,7 @@ namespace SolriRo
             Utils.RestorePosition("Main/Location", this);
         }
 
-        private void InitializeYD9401Timers()
+        private void InitializeDemoTimers()
         {
             this.ext88Timer.Tick += new System.EventHandler(this.ext88Timer_Tick);
             // Start intervals here differ from the ranges used on later ticks.
@@ -683,7 +683,7 @@ namespace SolriRo
         #endregion
 
         #region Hover labels events
-        private void hoverLabel16_Click(object sender, EventArgs e) // SolriRo logo
+        private void SolriRo_Label_Click(object sender, EventArgs e) // SolriRo logo
         {
             Utils.ShowWeb("");
         }
@@ -1880,7 +1880,7 @@ namespace SolriRo
             this.SolriRo_Label.LeaveColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(255)))));
             this.SolriRo_Label.Name = "SolriRo_Label";
             this.SolriRo_Label.Skew = 5;
-            this.SolriRo_Label.Click += new System.EventHandler(this.hoverLabel16_Click);
+            this.SolriRo_Label.Click += new System.EventHandler(this.SolriRo_Label_Click);
             // 
             // DR5000_Label
             // 

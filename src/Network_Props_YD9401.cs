@@ -206,7 +206,7 @@ namespace SolriRo
 		/// Returns a host name rather than a numeric address: the module's mDNS name, or
 		/// Program.SolriRo when that is null or empty, with ".local" appended.
 		/// </summary>
-		protected virtual string YD9401_IP_Address {
+		protected virtual string YD9401_HostName {
 			get { return (string.IsNullOrEmpty(CommandStation.Instance.yd9401.mDNS_Name) ? Program.SolriRo : CommandStation.Instance.yd9401.mDNS_Name) + ".local"; }
 		}
 
@@ -296,7 +296,7 @@ namespace SolriRo
         
 		private void Property_Image_Click(object sender, EventArgs e) {
 			if (ConfigBrowser.Url!= null) {
-                ConfigBrowser.Navigate("http://" + YD9401_IP_Address);
+                ConfigBrowser.Navigate("http://" + YD9401_HostName);
             }
 			PropertyTabs.SelectedTab = WebServerPage;
 		}
@@ -306,7 +306,7 @@ namespace SolriRo
 			// The setup page is loaded only the first time the tab is opened; later tab changes
 			// keep the page the user is on.
 			if ((PropertyTabs.SelectedTab == WebServerPage) && (ConfigBrowser.Url == null)) {
-				ConfigBrowser.Navigate("http://" + YD9401_IP_Address + "/text/html/YD9401.html");
+				ConfigBrowser.Navigate("http://" + YD9401_HostName + "/text/html/YD9401.html");
 			}
 		}
 		

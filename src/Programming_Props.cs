@@ -26,7 +26,7 @@ namespace SolriRo
 		private int cv17;
 		private int cv18;
 		private int cv1;
-		private int addressReadState;
+		private int addressState;
 
 		bool progDone = true;
 		bool ImExporting = false;
@@ -165,7 +165,7 @@ namespace SolriRo
 			{
 				// A short on bus 2 abandons any running address sequence. The next status reply
 				// then only re-enables the controls.
-				addressReadState = 0;
+				addressState = 0;
 				CommandStation.Instance.prg.ProgStatus = "SHORT !!";
 			}
 		}
@@ -175,11 +175,11 @@ namespace SolriRo
 		/// read the address and states 11 to 14 write it. A state is only advanced on "OK" or
 		/// "SHORT !!". Any other status ends the sequence and re-enables the controls.
 		/// </summary>
-		private void Instance_ProgStatus(string bus, string log)
+		private void Instance_ProgStatus(string sender, string log)
 		{
 			if (CommandStation.Instance.prg.ProgStatus.Equals("SHORT !!") || CommandStation.Instance.prg.ProgStatus.Equals("OK"))
 			{
-				switch (addressReadState)
+				switch (addressState)
 				{
 					case 1:
 						cv29 = CommandStation.Instance.prg.ProgValue;
@@ -187,7 +187,7 @@ namespace SolriRo
 						// read from CV17/CV18, otherwise from CV1.
 						if ((cv29 & 32) == 32)
 						{
-							addressReadState = 2;
+							addressState = 2;
 							CommandStation.Instance.prg.ProgCV = 17;
 							CommandStation.Instance.prg.ProgValue = 0;
 							Prog_Status.Text = "---";
@@ -195,7 +195,7 @@ namespace SolriRo
 						}
 						else
 						{
-							addressReadState = 4;
+							addressState = 4;
 							CommandStation.Instance.prg.ProgCV = 1;
 							CommandStation.Instance.prg.ProgValue = 0;
 							Prog_Status.Text = "---";
@@ -204,7 +204,7 @@ namespace SolriRo
 						break;
 					case 2:
 						cv17 = CommandStation.Instance.prg.ProgValue;
-						addressReadState = 3;
+						addressState = 3;
 						CommandStation.Instance.prg.ProgCV = 18;
 						CommandStation.Instance.prg.ProgValue = 0;
 						Prog_Status.Text = "---";
@@ -212,7 +212,7 @@ namespace SolriRo
 						break;
 					case 3:
 						cv18 = CommandStation.Instance.prg.ProgValue;
-						addressReadState = 0;
+						addressState = 0;
 						// CV17 keeps the high six address bits and CV18 the low byte. For example,
 						// CV17=196 and CV18=210 give (196 & 63) * 256 + 210 = 4 * 256 + 210 =
 						// 1234.
@@ -221,7 +221,7 @@ namespace SolriRo
 						break;
 					case 4:
 						cv1 = CommandStation.Instance.prg.ProgValue;
-						addressReadState = 0;
+						addressState = 0;
 						CommandStation.Instance.prg.ProgAddress = cv1;
 						EnableControls();
 						break;
@@ -233,18 +233,18 @@ namespace SolriRo
 						if (CommandStation.Instance.prg.ProgAddress > CommandStation.Instance.dcc.LastShortAddress)
 						{
 							cv29 |= 0b00100000;
-							addressReadState = 12;
+							addressState = 12;
 						}
 						else
 						{
 							cv29 &= ~0b00100000;
-							addressReadState = 14;
+							addressState = 14;
 						}
 						Prog_Status.Text = "---";
 						CommandStation.Instance.WriteCOMPort(CommandStation.Instance.CommandSet + "X:SVC CV " + 29.ToString() + "=" + cv29.ToString(), "[DEM]");
 						break;
 					case 12:
-						addressReadState = 13;
+						addressState = 13;
 						Prog_Status.Text = "---";
 						// The high part is OR-ed with 0b11000000 so CV17 carries the two top bits
 						// along with the six address bits. For example, 1234 / 256 = 4, and 4 |
@@ -252,7 +252,7 @@ namespace SolriRo
 						CommandStation.Instance.WriteCOMPort(CommandStation.Instance.CommandSet + "X:SVC CV " + 17.ToString() + "=" + (CommandStation.Instance.prg.ProgAddress / 256 | 0b11000000).ToString(), "[DEM]");
 						break;
 					case 13:
-						addressReadState = 0;
+						addressState = 0;
 						Prog_Status.Text = "---";
 						// This is the low byte of the long address. For example, 1234 % 256 = 210.
 						// The state was cleared before this write, so its reply falls into the
@@ -260,7 +260,7 @@ namespace SolriRo
 						CommandStation.Instance.WriteCOMPort(CommandStation.Instance.CommandSet + "X:SVC CV " + 18.ToString() + "=" + (CommandStation.Instance.prg.ProgAddress % 256).ToString(), "[DEM]");
 						break;
 					case 14:
-						addressReadState = 0;
+						addressState = 0;
 						Prog_Status.Text = "---";
 						// The state was already cleared, so the reply to this last write
 						// re-enables the controls through the default branch.
@@ -273,7 +273,7 @@ namespace SolriRo
 			}
 			else
 			{
-				addressReadState = 0;
+				addressState = 0;
 				EnableControls();
 			}
 		}
@@ -377,7 +377,7 @@ namespace SolriRo
 			}
 			else
 			{
-				addressReadState = 0;
+				addressState = 0;
 				DisableControls();
 			}
 			CommandStation.Instance.WriteCOMPort(CommandStation.Instance.CommandSet + "Q:X:" + (ServiceMode_Radio.Checked ? "SVC" : (POM_Radio.Checked ? "POM:" + CV_Address.Value.ToString() : "ACC:" + (CV_Address.Value - 1).ToString())) + " CV " + CV_Number.Value.ToString(), "[DEM]");
@@ -397,7 +397,7 @@ namespace SolriRo
 				// This runs after DisableControls so the 0 falls inside the address box's lowered
 				// minimum.
 				CommandStation.Instance.prg.ProgAddress = 0;
-				this.addressReadState = 1;
+				this.addressState = 1;
 				CommandStation.Instance.prg.ProgCV = 29;
 				CommandStation.Instance.prg.ProgValue = 0;
 			}
@@ -416,7 +416,7 @@ namespace SolriRo
 			else
 			{
 				DisableControls();
-				this.addressReadState = 11;
+				this.addressState = 11;
 				CommandStation.Instance.prg.ProgCV = 29;
 				CommandStation.Instance.prg.ProgValue = 0;
 			}

@@ -122,15 +122,15 @@ namespace SolriRo
 	/// </summary>
 	internal class WebBrowserExtendedEvents : StandardOleMarshalObject, DWebBrowserEvents2
 	{
-		Network_Props_YD9401 _Browser;
+		Network_Props_YD9401 _owner;
 
-		public WebBrowserExtendedEvents(Network_Props_YD9401 browser) { _Browser = browser; }
+		public WebBrowserExtendedEvents(Network_Props_YD9401 owner) { _owner = owner; }
 
 		public void BeforeNavigate2(object pDisp, ref object URL, ref object flags, ref object targetFrameName, ref object postData, ref object headers, ref bool cancel) {
 			// The COM variants are cast directly, so a null URL or post data arrives as null, and
 			// the handler's cancel decision is passed back to the browser through the ref
 			// parameter.
-			_Browser.OnBeforeNavigating2((string)URL, (string)targetFrameName, (string)headers, (byte[])postData, out cancel);
+			_owner.OnBeforeNavigating2((string)URL, (string)targetFrameName, (string)headers, (byte[])postData, out cancel);
 		}
 
     }
