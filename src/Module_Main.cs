@@ -519,48 +519,46 @@ namespace SolriRo
             #region Initialize Switch Boards
             // Stored format is "x,y:turnout;" per window, matching what OnClosing writes. A
             // malformed entry throws from Split indexing or int.Parse.
-            string sb = Program.ModuleKey.GetValue("Control/SwitchBoards") as string;
-            if (!String.IsNullOrEmpty(sb))
+            string switchBoards = Program.ModuleKey.GetValue("Control/SwitchBoards") as string;
+            if (!String.IsNullOrEmpty(switchBoards))
             {
-                string[] sbn = sb.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
-                foreach (string s in sbn)
+                foreach (string s in switchBoards.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
                 {
                     string[] parts = s.Split(new char[] { ':' }, StringSplitOptions.RemoveEmptyEntries);
                     string[] pos = parts[0].Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                     int posx = int.Parse(pos[0]);
                     int posy = int.Parse(pos[1]);
                     int nr = int.Parse(parts[1]);
-                    Switchboard_Props t = new Switchboard_Props() { StartPosition = FormStartPosition.Manual, FirstTurnout = nr, Location = new Point(posx, posy) };
-                    Control_Props.switchboards.Add(t);
-                    t.Show();
+                    Switchboard_Props board = new Switchboard_Props() { StartPosition = FormStartPosition.Manual, FirstTurnout = nr, Location = new Point(posx, posy) };
+                    Control_Props.switchboards.Add(board);
+                    board.Show();
                 }
             }
             #endregion
 
             #region Initialize Drivers
             // Same "x,y:number;" format as switchboards, with the loco number as the value.
-            string dr = Program.ModuleKey.GetValue("Control/Drivers") as string;
-            if (!String.IsNullOrEmpty(dr))
+            string drivers = Program.ModuleKey.GetValue("Control/Drivers") as string;
+            if (!String.IsNullOrEmpty(drivers))
             {
-                string[] drn = dr.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
-                foreach (string s in drn)
+                foreach (string s in drivers.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
                 {
                     string[] parts = s.Split(new char[] { ':' }, StringSplitOptions.RemoveEmptyEntries);
                     string[] pos = parts[0].Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                     int posx = int.Parse(pos[0]);
                     int posy = int.Parse(pos[1]);
                     int nr = int.Parse(parts[1]);
-                    Drive_Props t = new Drive_Props() { StartPosition = FormStartPosition.Manual, Loco = nr, Location = new Point(posx, posy) };
-                    Control_Props.drivers.Add(t);
-                    t.Show();
+                    Drive_Props driver = new Drive_Props() { StartPosition = FormStartPosition.Manual, Loco = nr, Location = new Point(posx, posy) };
+                    Control_Props.drivers.Add(driver);
+                    driver.Show();
                 }
             }
             #endregion
 
-            CommandStation.ConnectionVia display = CommandStation.Instance.ConnectVia;
+            CommandStation.ConnectionVia connectVia = CommandStation.Instance.ConnectVia;
             // Raising ConnectVia here applies the label colors in Instance_PropertyChanged for the
             // loaded connection type.
-            CommandStation.Instance.NotifyPropertyChanged(ref display, display, "ConnectVia");
+            CommandStation.Instance.NotifyPropertyChanged(ref connectVia, connectVia, "ConnectVia");
         }
 
         private void OnMouseDown(object sender, MouseEventArgs e)
@@ -734,17 +732,17 @@ namespace SolriRo
             #region Save Switch Board Props
             // Rebuilt from the open windows on every close, so windows closed earlier are not
             // restored next start.
-            string t = "";
-            foreach (Switchboard_Props a in Control_Props.switchboards)
-                t += a.Location.X.ToString() + "," + a.Location.Y.ToString() + ":" + a.FirstTurnout.ToString() + ";";
-            Program.ModuleKey.SetValue("Control/SwitchBoards", t);
+            string switchBoards = "";
+            foreach (Switchboard_Props board in Control_Props.switchboards)
+                switchBoards += board.Location.X.ToString() + "," + board.Location.Y.ToString() + ":" + board.FirstTurnout.ToString() + ";";
+            Program.ModuleKey.SetValue("Control/SwitchBoards", switchBoards);
             #endregion
 
             #region Save Driver Props
-            string r = "";
-            foreach (Drive_Props a in Control_Props.drivers)
-                r += a.Location.X.ToString() + "," + a.Location.Y.ToString() + ":" + a.Loco.ToString() + ";";
-            Program.ModuleKey.SetValue("Control/Drivers", r);
+            string drivers = "";
+            foreach (Drive_Props driver in Control_Props.drivers)
+                drivers += driver.Location.X.ToString() + "," + driver.Location.Y.ToString() + ":" + driver.Loco.ToString() + ";";
+            Program.ModuleKey.SetValue("Control/Drivers", drivers);
             #endregion
 
             // Only one of these casts matches, depending on which Control window variant is
@@ -912,12 +910,12 @@ namespace SolriRo
             if (CommandStation.Instance.IsDemo)
             {
                 // Next(-1, 5) yields -1..4 and -1 is clamped to 0, so case 0 comes up on 2 of 6
-                // draws while 1..4 each come up on 1 of 6; t is then passed to Flash as the fault
-                // code.
-                int t = StatusRandom.Next(-1, 5);
-                if (t < 0) t = 0;
+                // draws while 1..4 each come up on 1 of 6; faultCode is then passed to Flash as the
+                // fault code.
+                int faultCode = StatusRandom.Next(-1, 5);
+                if (faultCode < 0) faultCode = 0;
 
-                switch (t)
+                switch (faultCode)
                 {
                     case 0:
                         SystemSounds.Hand.Play();
@@ -936,14 +934,14 @@ namespace SolriRo
 
                     case 2: // Short circuit on programming track
                         SystemSounds.Exclamation.Play();
-                        StatusLed_Panel.Flash(2, 200, t, 800);
+                        StatusLed_Panel.Flash(2, 200, faultCode, 800);
                         GreenPowerLed_Panel.Blink(150);
                         break;
 
                     default:
                         SystemSounds.Asterisk.Play();
                         StatusLed_Panel[1] = false;
-                        StatusLed_Panel.Flash(2, 200, t, 800);
+                        StatusLed_Panel.Flash(2, 200, faultCode, 800);
                         GreenPowerLed_Panel.On = false;
 
                         LANLed_Panel.Flash(50, 5, 0);

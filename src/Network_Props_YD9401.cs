@@ -225,25 +225,25 @@ namespace SolriRo
 		protected bool CheckIPAddress(string text) {
 
 			if (text != null) {
-				string[] pA = text.Split('.');
-				if (pA.Length != 4)
+				string[] bytes = text.Split('.');
+				if (bytes.Length != 4)
                 {
                     return false;
                 }
 				
-				int i;
+				int outvalue;
 				for (int n = 0; n != 4 ; n++) {
 					// Digits only: a leading sign or surrounding blanks, as in " 1", "+1" or "-0",
 					// make the part invalid.
-					if (!int.TryParse(pA[n], System.Globalization.NumberStyles.None, System.Globalization.CultureInfo.InvariantCulture, out i)) {
+					if (!int.TryParse(bytes[n], System.Globalization.NumberStyles.None, System.Globalization.CultureInfo.InvariantCulture, out outvalue)) {
                         return false;
                     }
 					
-					if (i > 255) {
+					if (outvalue > 255) {
                         return false;
                     }
 						
-					if (i < 0) {
+					if (outvalue < 0) {
                         return false;
                     }
 						

@@ -1152,7 +1152,7 @@ namespace SolriRo
         /// </summary>
         bool DoUpdateFirmware(bool silent)
         {
-            bool f_update = false;
+            bool forceUpdate = false;
             isSilentUpdate = false;
             FWUpdateSuccess = false;
             // ProductNumberLock is held while the module is reloaded and the ports are checked. It
@@ -1172,11 +1172,11 @@ namespace SolriRo
                 // UnauthorizedAccessException means the port is in use. Retry tries again, Abort
                 // stops the update, and Ignore goes on anyway. Any other exception is only logged,
                 // and the update goes on.
-                bool @continue;
+                bool retry;
                 // Check if ports are freed
                 do
                 {
-                    @continue = false;
+                    retry = false;
                     try
                     {
                         CommandStation.Delay(50);
@@ -1195,7 +1195,7 @@ namespace SolriRo
                                 this.progressBar.Visible = false;
                                 return false;
                             case DialogResult.Retry:
-                                @continue = true;
+                                retry = true;
                                 continue;
                             default:
                                 break;
@@ -1206,11 +1206,11 @@ namespace SolriRo
                         CommandStation.Instance.Log(e.ToString());
                     }
                 }
-                while (@continue);
+                while (retry);
 
                 do
                 {
-                    @continue = false;
+                    retry = false;
                     try
                     {
                         CommandStation.Delay(50);
@@ -1229,7 +1229,7 @@ namespace SolriRo
                                 this.progressBar.Visible = false;
                                 return false;
                             case DialogResult.Retry:
-                                @continue = true;
+                                retry = true;
                                 continue;
                             default:
                                 break;
@@ -1240,14 +1240,14 @@ namespace SolriRo
                         CommandStation.Instance.Log(e.ToString());
                     }
                 }
-                while (@continue);
+                while (retry);
             }
             // Holding Ctrl forces the update. It skips the confirm dialog and does not need the
             // unit to accept the update command, so a unit that is already in update mode can
             // still be flashed.
             if (ModifierKeys == Keys.Control)
-                f_update = true;
-            if (!f_update && !silent && MessageBox.Show(string.Format(SolriRo_Properties.Resources.SURE_TO_UPDATE, Program.SolriRo), "Update " + Program.SolriRo, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+                forceUpdate = true;
+            if (!forceUpdate && !silent && MessageBox.Show(string.Format(SolriRo_Properties.Resources.SURE_TO_UPDATE, Program.SolriRo), "Update " + Program.SolriRo, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
             {
                 CommandStation.Instance.ProductNumberLock = false;
                 this.progressLabel.Visible = false;
@@ -1292,13 +1292,13 @@ namespace SolriRo
             // after this point counts as the unit entering update mode.
             this.ProgrammerInserted.Reset();
 
-            string exec = Path.GetDirectoryName(Application.ExecutablePath) + @"\prog\";
-            string file = exec + Program.SolriRo + ".hex";
-            string eep = exec + Program.SolriRo + ".eep.hex";
-            string bin = exec + Program.SolriRo + ".bin";
+            string progDir = Path.GetDirectoryName(Application.ExecutablePath) + @"\prog\";
+            string file = progDir + Program.SolriRo + ".hex";
+            string eep = progDir + Program.SolriRo + ".eep.hex";
+            string bin = progDir + Program.SolriRo + ".bin";
             // The update is started when it is forced, when there is no command port, or when the
             // "U:F:" command with the serial number (and suffix, if any) could be written.
-            if (f_update || string.IsNullOrEmpty(CommandStation.Instance.COMPortName) || CommandStation.Instance.WriteCOMPort(CommandStation.Instance.CommandSet + "U:F:"+CommandStation.Instance.SerialNumber+(string.IsNullOrEmpty(CommandStation.Instance.SerialSuffix)?"":" "+CommandStation.Instance.SerialSuffix), "[DEM]"))
+            if (forceUpdate || string.IsNullOrEmpty(CommandStation.Instance.COMPortName) || CommandStation.Instance.WriteCOMPort(CommandStation.Instance.CommandSet + "U:F:"+CommandStation.Instance.SerialNumber+(string.IsNullOrEmpty(CommandStation.Instance.SerialSuffix)?"":" "+CommandStation.Instance.SerialSuffix), "[DEM]"))
             {
                 if (Program.Args.Contains("STARTUPDATE"))
                     MessageBox.Show(this, "Start Update");
@@ -1342,7 +1342,7 @@ namespace SolriRo
                 Process UpdProc = new Process();
                 // SAMD programmers use bossac, and all others use avrdude. The arguments are
                 // always avrdude-style, and the .bin file is only checked for existence.
-                UpdProc.StartInfo.FileName = exec + (this.FWUpdater == ProgrammerType.SAMD?"bossac.exe":"avrdude.exe");
+                UpdProc.StartInfo.FileName = progDir + (this.FWUpdater == ProgrammerType.SAMD?"bossac.exe":"avrdude.exe");
                 UpdProc.StartInfo.WorkingDirectory = Path.GetDirectoryName(Application.ExecutablePath);
                 UpdProc.StartInfo.Arguments = string.Format(@"-p x192a3u -c flip2 -e -V -Uapplication:w:""{0}"":i -Ueeprom:w:""{1}"":i -E reset",file,eep);
                 // The tool can run if both the .hex and .eep.hex files exist, or if the .bin file

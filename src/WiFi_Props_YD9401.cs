@@ -95,18 +95,18 @@ namespace SolriRo
 
         public override void SaveToModule()
         {
-            var bel = CommandStation.Instance.yd9401;
+            var yd = CommandStation.Instance.yd9401;
 
             // The module numbers operating modes from 1, while the combo index starts at 0.
-            CommandStation.Instance.WriteCOMPort(CommandStation.Instance.CommandSet + "C:WIF OM " + (bel.WiFi_OperatingMode + 1) + " MN " + bel.mDNS_Name + " HN " + bel.WiFi_HostName, "[DEM]");
+            CommandStation.Instance.WriteCOMPort(CommandStation.Instance.CommandSet + "C:WIF OM " + (yd.WiFi_OperatingMode + 1) + " MN " + yd.mDNS_Name + " HN " + yd.WiFi_HostName, "[DEM]");
             CommandStation.Delay(50);
-            CommandStation.Instance.WriteCOMPort(CommandStation.Instance.CommandSet + "C:WIF SS " + bel.WiFi_SSID + " PW " + bel.WiFi_PassWord, "[DEM]");
+            CommandStation.Instance.WriteCOMPort(CommandStation.Instance.CommandSet + "C:WIF SS " + yd.WiFi_SSID + " PW " + yd.WiFi_PassWord, "[DEM]");
             CommandStation.Delay(50);
-            CommandStation.Instance.WriteCOMPort(CommandStation.Instance.CommandSet + "C:WIF IP " + bel.WiFi_IP_Address + " SN " + bel.WiFi_SubnetMask + " GW " + bel.WiFi_DefaultGateway, "[DEM]");
+            CommandStation.Instance.WriteCOMPort(CommandStation.Instance.CommandSet + "C:WIF IP " + yd.WiFi_IP_Address + " SN " + yd.WiFi_SubnetMask + " GW " + yd.WiFi_DefaultGateway, "[DEM]");
             CommandStation.Delay(50);
-            CommandStation.Instance.WriteCOMPort(CommandStation.Instance.CommandSet + "C:WIF D1 " + bel.WiFi_PrimaryDNS + " D2 " + bel.WiFi_SecondaryDNS, "[DEM]");
+            CommandStation.Instance.WriteCOMPort(CommandStation.Instance.CommandSet + "C:WIF D1 " + yd.WiFi_PrimaryDNS + " D2 " + yd.WiFi_SecondaryDNS, "[DEM]");
             CommandStation.Delay(100);
-            CommandStation.Instance.WriteCOMPort(CommandStation.Instance.CommandSet + "C:DHC EN " + bel.DHCP_Enabled + " IS " + bel.DHCP_Start_IP_Address + " IE " + bel.DHCP_End_IP_Address, "[DEM]");
+            CommandStation.Instance.WriteCOMPort(CommandStation.Instance.CommandSet + "C:DHC EN " + yd.DHCP_Enabled + " IS " + yd.DHCP_Start_IP_Address + " IE " + yd.DHCP_End_IP_Address, "[DEM]");
             // The trailing U:B command is left out while saving for import.
             if (!forImport)
             {
@@ -161,8 +161,8 @@ namespace SolriRo
                 endBytes[i] |= ipBytes[i];
             }
 
-            string text; CommandStation.Instance.yd9401.DHCP_Start_IP_Address = Start_IPAddress.Text = text = string.Format("{0}.{1}.{2}.{3}", startBytes[0], startBytes[1], startBytes[2], startBytes[3]);
-            CommandStation.Instance.yd9401.DHCP_End_IP_Address = End_IPAddress.Text = text = string.Format("{0}.{1}.{2}.{3}", endBytes[0], endBytes[1], endBytes[2], endBytes[3]);
+            CommandStation.Instance.yd9401.DHCP_Start_IP_Address = Start_IPAddress.Text = string.Format("{0}.{1}.{2}.{3}", startBytes[0], startBytes[1], startBytes[2], startBytes[3]);
+            CommandStation.Instance.yd9401.DHCP_End_IP_Address = End_IPAddress.Text = string.Format("{0}.{1}.{2}.{3}", endBytes[0], endBytes[1], endBytes[2], endBytes[3]);
         }
 
         private void WiFi_SubnetMask_Validated(object sender, EventArgs e)
