@@ -599,7 +599,7 @@ namespace SolriRo
             wanIsDirty = false;
             // Addresses can be edited only when the WAN page has a wConnectionType element and
             // bridge mode is off.
-            AddressesGroup.Enabled = WANSettings.GetElementById("wConnectionType") != null && !BridgeRadio.Checked;
+            AddressesGroup.Enabled = WANSettings.GetElementById(internet__wanPage.ConnectionTypeField) != null && !BridgeRadio.Checked;
             Application.DoEvents();
         }
 

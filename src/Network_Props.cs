@@ -790,7 +790,7 @@ namespace SolriRo
                     // Receiving is re-armed before the address is recorded. Once Close has run,
                     // EndReceive throws and the exception is swallowed, which is how the receive
                     // chain ends. Each reply adds an entry, so the list can hold duplicates.
-                    pair.udpRecv.BeginReceive(ReceiveCallback, pair); ;
+                    pair.udpRecv.BeginReceive(ReceiveCallback, pair);
                     CommandStation.Instance.IPAddresses.Add(RemoteIpEndPoint.Address.ToString());
                 }
                 catch (Exception)

@@ -29,7 +29,6 @@ namespace SolriRo
         {
             get
             {
-                string str;
                 switch (CommandStation.Instance.ProductNumber)
                 {
                     case "5000":
@@ -43,13 +42,12 @@ namespace SolriRo
                         // revision, and any unknown product number, is reported as YD7001.
                         if (CommandStation.Instance.Revision.StartsWith("E"))
                         {
-                            str = "YD7001-E";
+                            return "YD7001-E";
                         }
                         else
                         {
-                            str = "YD7001";
+                            return "YD7001";
                         }
-                        return str;
 
                     case "7003":
                         return "YD7003";

@@ -191,7 +191,7 @@ namespace SolriRo
 							CommandStation.Instance.prg.ProgCV = 17;
 							CommandStation.Instance.prg.ProgValue = 0;
 							Prog_Status.Text = "---";
-							CommandStation.Instance.WriteCOMPort(CommandStation.Instance.CommandSet + "Q:X:SVC CV " + 17.ToString(), "[DEM]");
+							CommandStation.Instance.WriteCOMPort(CommandStation.Instance.CommandSet + "Q:X:SVC CV 17", "[DEM]");
 						}
 						else
 						{
@@ -199,7 +199,7 @@ namespace SolriRo
 							CommandStation.Instance.prg.ProgCV = 1;
 							CommandStation.Instance.prg.ProgValue = 0;
 							Prog_Status.Text = "---";
-							CommandStation.Instance.WriteCOMPort(CommandStation.Instance.CommandSet + "Q:X:SVC CV " + 1.ToString(), "[DEM]");
+							CommandStation.Instance.WriteCOMPort(CommandStation.Instance.CommandSet + "Q:X:SVC CV 1", "[DEM]");
 						}
 						break;
 					case 2:
@@ -208,7 +208,7 @@ namespace SolriRo
 						CommandStation.Instance.prg.ProgCV = 18;
 						CommandStation.Instance.prg.ProgValue = 0;
 						Prog_Status.Text = "---";
-						CommandStation.Instance.WriteCOMPort(CommandStation.Instance.CommandSet + "Q:X:SVC CV " + 18.ToString(), "[DEM]");
+						CommandStation.Instance.WriteCOMPort(CommandStation.Instance.CommandSet + "Q:X:SVC CV 18", "[DEM]");
 						break;
 					case 3:
 						cv18 = CommandStation.Instance.prg.ProgValue;
@@ -241,7 +241,7 @@ namespace SolriRo
 							addressState = 14;
 						}
 						Prog_Status.Text = "---";
-						CommandStation.Instance.WriteCOMPort(CommandStation.Instance.CommandSet + "X:SVC CV " + 29.ToString() + "=" + cv29.ToString(), "[DEM]");
+						CommandStation.Instance.WriteCOMPort(CommandStation.Instance.CommandSet + "X:SVC CV 29=" + cv29.ToString(), "[DEM]");
 						break;
 					case 12:
 						addressState = 13;
@@ -249,7 +249,7 @@ namespace SolriRo
 						// The high part is OR-ed with 0b11000000 so CV17 carries the two top bits
 						// along with the six address bits. For example, 1234 / 256 = 4, and 4 |
 						// 192 = 196.
-						CommandStation.Instance.WriteCOMPort(CommandStation.Instance.CommandSet + "X:SVC CV " + 17.ToString() + "=" + (CommandStation.Instance.prg.ProgAddress / 256 | 0b11000000).ToString(), "[DEM]");
+						CommandStation.Instance.WriteCOMPort(CommandStation.Instance.CommandSet + "X:SVC CV 17=" + (CommandStation.Instance.prg.ProgAddress / 256 | 0b11000000).ToString(), "[DEM]");
 						break;
 					case 13:
 						addressState = 0;
@@ -257,14 +257,14 @@ namespace SolriRo
 						// This is the low byte of the long address. For example, 1234 % 256 = 210.
 						// The state was cleared before this write, so its reply falls into the
 						// default branch and re-enables the controls.
-						CommandStation.Instance.WriteCOMPort(CommandStation.Instance.CommandSet + "X:SVC CV " + 18.ToString() + "=" + (CommandStation.Instance.prg.ProgAddress % 256).ToString(), "[DEM]");
+						CommandStation.Instance.WriteCOMPort(CommandStation.Instance.CommandSet + "X:SVC CV 18=" + (CommandStation.Instance.prg.ProgAddress % 256).ToString(), "[DEM]");
 						break;
 					case 14:
 						addressState = 0;
 						Prog_Status.Text = "---";
 						// The state was already cleared, so the reply to this last write
 						// re-enables the controls through the default branch.
-						CommandStation.Instance.WriteCOMPort(CommandStation.Instance.CommandSet + "X:SVC CV " + 1.ToString() + "=" + CommandStation.Instance.prg.ProgAddress.ToString(), "[DEM]");
+						CommandStation.Instance.WriteCOMPort(CommandStation.Instance.CommandSet + "X:SVC CV 1=" + CommandStation.Instance.prg.ProgAddress.ToString(), "[DEM]");
 						break;
 					default:
 						EnableControls();
@@ -402,7 +402,7 @@ namespace SolriRo
 				CommandStation.Instance.prg.ProgValue = 0;
 			}
 			// now read the address from the decoder
-			CommandStation.Instance.WriteCOMPort(CommandStation.Instance.CommandSet + "Q:X:SVC CV " + 29.ToString(), "[DEM]");
+			CommandStation.Instance.WriteCOMPort(CommandStation.Instance.CommandSet + "Q:X:SVC CV 29", "[DEM]");
 		}
 
 		private void Address_Write_Button_Click(object sender, EventArgs e)
@@ -421,7 +421,7 @@ namespace SolriRo
 				CommandStation.Instance.prg.ProgValue = 0;
 			}
 			// read CV 29 first
-			CommandStation.Instance.WriteCOMPort(CommandStation.Instance.CommandSet + "Q:X:SVC CV " + 29.ToString(), "[DEM]");
+			CommandStation.Instance.WriteCOMPort(CommandStation.Instance.CommandSet + "Q:X:SVC CV 29", "[DEM]");
 		}
 
 		private void CV_Address_ValueChanged(object sender, EventArgs e)
@@ -579,7 +579,6 @@ namespace SolriRo
 							// A CV that did not read "OK" is exported with value -1. Such a row
 							// fails the range check on a later import.
 							ecv.Value = (Prog_Status.Text == "OK") ? (int)CV_Value.Value : -1;
-							ecv.Description = cv.Description;
 						}
 						exportList.Add(ecv);
 						if (!ExportButton.Checked)

@@ -287,7 +287,7 @@ namespace SolriRo
                             Throw_Button.Visible = true;
                             Aspect_Number.Visible = true;
                             Aspect_Box.Visible = false;
-                            Throw_Button.ImageIndex = 6; ;
+                            Throw_Button.ImageIndex = 6;
                         }
                         break;
                     case Modes.Images:

@@ -766,8 +766,7 @@ namespace SolriRo
                     break;
                 case "Win32_PnPEntity":
                     {
-                        string ClassGuid = instance["ClassGuid"] as string;
-                        if (GUID_DEVCLASS_PORTS.Equals(ClassGuid, StringComparison.OrdinalIgnoreCase))
+                        if (GUID_DEVCLASS_PORTS.Equals(instance["ClassGuid"] as string, StringComparison.OrdinalIgnoreCase))
                         {
                             if (devId.StartsWith(@"USB\VID_0403&PID_6001") ||
                                 devId.StartsWith(@"USB\VID_0403&PID_6015") ||
@@ -889,7 +888,7 @@ namespace SolriRo
         {
             List<string> list = new List<string>();
             RegistryKey usb = Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\services\usbccgp\Enum");
-            string[] valueNames = new string[0]; ;
+            string[] valueNames;
             if (usb != null)
             {
                 valueNames = usb.GetValueNames();

@@ -238,30 +238,30 @@ namespace SolriRo
             CommandStation.Instance.yd9401.WiFi_OperatingMode = OperatingMode.SelectedIndex;
             switch (OperatingMode.SelectedIndex)
             {
-                // Mode 0 enables everything. Mode 1 disables IP and DHCP. Mode 2 disables only
-                // DHCP. Mode 3 also disables SSID and password.
-                case 0:
+                // AP enables everything. STA disables IP and DHCP. STA_AP disables only DHCP. OFF
+                // also disables SSID and password.
+                case (int)CommandStation.WiFiMode.AP:
                     IP_Group.Enabled = true; IP_Address_Basic.Enabled = true; 
                     DHCP_Group.Enabled = true;  
                     FactorySSID.Enabled = true; SSID.Enabled = true; SSIDLabel.Enabled = true;
-                    SSIDLabel.Enabled = true; Password.Enabled = true; PasswordLabel.Enabled = true;
+                    Password.Enabled = true; PasswordLabel.Enabled = true;
                     FactorySSID_Basic.Enabled = true; SSID_Basic.Enabled = true; Password_Basic.Enabled = true;
                     break;
-                case 1:
+                case (int)CommandStation.WiFiMode.STA:
                     IP_Group.Enabled = false; IP_Address_Basic.Enabled = false;
                     DHCP_Group.Enabled = false;
                     FactorySSID.Enabled = true; SSID.Enabled = true; SSIDLabel.Enabled = true;
                     Password.Enabled = true; PasswordLabel.Enabled = true;
                     FactorySSID_Basic.Enabled = true; SSID_Basic.Enabled = true; Password_Basic.Enabled = true;
                     break;
-                case 2:
+                case (int)CommandStation.WiFiMode.STA_AP:
                     IP_Group.Enabled = true; IP_Address_Basic.Enabled = true;
                     DHCP_Group.Enabled = false; 
                     FactorySSID.Enabled = true; SSID.Enabled = true; SSIDLabel.Enabled = true;
                     Password.Enabled = true; PasswordLabel.Enabled = true;
                     FactorySSID_Basic.Enabled = true; SSID_Basic.Enabled = true; Password_Basic.Enabled = true;
                     break;
-                case 3:
+                case (int)CommandStation.WiFiMode.OFF:
                     IP_Group.Enabled = false; IP_Address_Basic.Enabled = false;
                     DHCP_Group.Enabled = false;
                     FactorySSID.Enabled = false; SSID.Enabled = false; SSIDLabel.Enabled = false;

@@ -61,7 +61,7 @@ namespace SolriRo.mDNS
             var context = useSynchronizationContext ? SynchronizationContext.Current : null;
             var s = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
             s.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
-            s.Bind(new IPEndPoint(IPAddress.Any, 5353));
+            s.Bind(new IPEndPoint(IPAddress.Any, group.Port));
             s.SetSocketOption(SocketOptionLevel.IP, SocketOptionName.MulticastLoopback, true);
             foreach (var local in LocalAddresses())
             {
