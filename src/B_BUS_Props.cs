@@ -1,7 +1,7 @@
 namespace SolriRo
 {
     /// <summary>
-    /// The window of the B-Bus. The first commit only creates and shows it, so it has no page.
+    /// The window of the B-Bus. The program only creates and shows it; it has no page.
     /// </summary>
     public class B_BUS_Props : PropertyForm
     {

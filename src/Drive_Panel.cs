@@ -3,8 +3,8 @@ using System.Windows.Forms;
 namespace SolriRo
 {
     /// <summary>
-    /// The throttle of one loco. The source has no drive commands, so it only shows the loco
-    /// address it belongs to.
+    /// The throttle of one loco. It sends no drive commands; it only shows the loco address it
+    /// belongs to.
     /// </summary>
     public class Drive_Panel : UserControl
     {

@@ -1,7 +1,7 @@
 namespace SolriRo
 {
     /// <summary>
-    /// The window of the Ext88N feedback input. The first commit only creates and shows it, so it has no page.
+    /// The window of the Ext88N feedback input. The program only creates and shows it; it has no page.
     /// </summary>
     public class Ext88N_Props : PropertyForm
     {

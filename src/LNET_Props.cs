@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace SolriRo
 {
     /// <summary>
-    /// The window of the LocoNet-T bus. The first commit only creates and shows it, so it has no page.
+    /// The window of the LocoNet-T bus. The program only creates and shows it; it has no page.
     /// </summary>
     public class LNET_Props : PropertyForm
     {

@@ -3,8 +3,8 @@ using System.Windows.Forms;
 namespace SolriRo
 {
     /// <summary>
-    /// The page of the Control windows' scripting tab. The source says nothing about scripting
-    /// beyond the designer setting Loaded, so the page is empty.
+    /// The page of the Control windows' scripting tab. It is empty; the designer only sets
+    /// Loaded.
     /// </summary>
     public class Script_Panel : UserControl
     {

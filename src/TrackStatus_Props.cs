@@ -1,7 +1,7 @@
 namespace SolriRo
 {
     /// <summary>
-    /// The window of the track status LEDs. The first commit only creates and shows it, so it has no page.
+    /// The window of the track status LEDs. The program only creates and shows it; it has no page.
     /// </summary>
     public class TrackStatus_Props : PropertyForm
     {

@@ -46,7 +46,7 @@ namespace SolriRo
 		int _YCMD_Port = 5580;
 		Color _YCMD_Color = Color.Black;
 
-		#region <<--- Porperties --->>
+		#region <<--- Properties --->>
 
 		public bool Z21_Protocol
 		{
@@ -212,7 +212,8 @@ namespace SolriRo
 		string _WiFi_HostName = "YD9401-WIFI";
 
 		/// <summary>
-		/// Stored as int rather than bool; the shown code only ever assigns it whole values.
+		/// Stored as int rather than bool: it is the index of the DHCP combo (0 disabled, 1 enabled),
+		/// sent to the module as that number.
 		/// </summary>
 		int _DHCP_Enabled = 1;
 		string _DHCP_Start_IP_Address = "192.168.16.100";

@@ -1,4 +1,4 @@
-// Stand-in for the command station (a device): answers the text protocol of the reply-format contract over
+// Stand-in for the command station (a device): answers the station's text protocol over
 // TCP (127.0.0.1) or a serial device and keeps plausible state, so the program can run without one; not the real firmware.
 using System;
 using System.Collections.Generic;
