@@ -910,8 +910,7 @@ namespace SolriRo
             if (CommandStation.Instance.IsDemo)
             {
                 // Next(-1, 5) yields -1..4 and -1 is clamped to 0, so case 0 comes up on 2 of 6
-                // draws while 1..4 each come up on 1 of 6; faultCode is then passed to Flash as the
-                // fault code.
+                // draws while 1..4 each come up on 1 of 6; the fault code is then passed to Flash.
                 int faultCode = StatusRandom.Next(-1, 5);
                 if (faultCode < 0) faultCode = 0;
 
